@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace LorviRa
+{
+    partial class mainWindow
+    {
+        void LoadApps(object sender, EventArgs e)
+        {
+            Loaded_Apps.SelectedImageIndex = 2;
+            Loaded_Apps.ImageIndex = 2;
+            Loaded_Apps.Nodes.Clear();
+            List<string> m_AppCategory = new List<string>();
+
+            // Registered applications are added and counted only the first time this runs, while
+            // Instances is still 0.
+            if (Y_Root.m_Instances == 0)
+            {
+
+                // LOAD REGISTERED APPS
+                colPlugins m_LoadedPlugs = new colPlugins(null as clsApp);
+                m_LoadedPlugs.populateAvailable();
+                // Plugins are asked for the application headers they register, and these are
+                // merged into the Available list.
+                m_LoadedPlugs.populateAvailableApps();
+                foreach (modTCOM.IclsAppHeader iclsAH in m_LoadedPlugs.AvailableApps)
+                {
+                    Y_Root.Apps.Available.Add(new KeyValuePair<string, clsAppHeader>(iclsAH.Key, (clsAppHeader)iclsAH));
+
+                    // A header with AutoStart greater than 0 is loaded at once and handed to a
+                    // background worker.
+                    if(iclsAH.AutoStart > 0)
+                    {
+                        modTCOM.IclsApp A = Y_Root.loadApp(iclsAH.Key);
+                        modCB.createbgw(this, ref A);
+                    }
+                    iclsAH.Instances++;
+                    m_AppCategory.Add(iclsAH.AppGroup);
+                }
+
+                // LOAD XML APPS
+                foreach (KeyValuePair<string, clsAppHeader> k in Y_Root.Apps.Available)
+                {
+                    // Each group is added only once, so it becomes a single tree node.
+                    if (!m_AppCategory.Contains(k.Value.AppGroup))
+                        m_AppCategory.Add(k.Value.AppGroup);
+                }
+            }
+
+            // ADD BASE GROUPS
+            foreach (string s in m_AppCategory)
+            {
+                TreeNode Node = new TreeNode(s);
+                Node.ImageIndex = 3;
+                Node.SelectedImageIndex = 3;
+                // The node is added by key and text, so a group name can later be used to look up
+                // its node.
+                Loaded_Apps.Nodes.Add(s, s);
+            }
+
+            // ADD REGISTERED APPS
+            colPlugins m_LoadedPlugs2 = new colPlugins(null as clsApp);
+            m_LoadedPlugs2.populateAvailable();
+            m_LoadedPlugs2.populateAvailableApps();
+            foreach (modTCOM.IclsAppHeader iclsAH in m_LoadedPlugs2.AvailableApps)
+            {
+                TreeNode Node = new TreeNode(iclsAH.Name);
+                Node.Name = iclsAH.Key;
+                Node.ToolTipText = string.Concat("file: CLR<<", iclsAH.Icon, ">> ", iclsAH.Description);
+                Node.ContextMenuStrip = contxtmnu;
+                // Indexing by group name returns null when no group node exists, and Add then
+                // throws NullReferenceException.
+                Loaded_Apps.Nodes[iclsAH.AppGroup].Nodes.Add(Node);
+            }
+
+            // ADD XMLS
+            foreach (KeyValuePair<string, clsAppHeader> kclsAH in Y_Root.Apps.Available)
+            {
+                TreeNode Node = new TreeNode(kclsAH.Value.Name);
+                Node.Name = kclsAH.Value.Key;
+                Node.ToolTipText = string.Concat("file: ",kclsAH.Value.Icon," ",kclsAH.Value.Description);
+                Node.ContextMenuStrip = contxtmnu;
+                Loaded_Apps.Nodes[kclsAH.Value.AppGroup].Nodes.Add(Node);
+            }
+
+            Loaded_Apps.ExpandAll();
+        }
+
+        void Apps_Load(object sender, EventArgs e)
+        {
+            // A node must be selected, because SelectedNode.Name throws when nothing is selected.
+            AppTabHandler(null, 
+                new KeyValuePair<int,string>(0, Loaded_Apps.SelectedNode.Name)
+                );
+        }
+    }
+}
