@@ -899,6 +899,19 @@ namespace LorviRa
 		public clsApp App;
 		private System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, IclsPluginHeader>> m_Available;
 		private System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, IPluginThread>> m_Loaded;
+		private System.Collections.Generic.List<IclsAppHeader> m_AvailableApps = new System.Collections.Generic.List<IclsAppHeader>();
+
+		/// <summary>
+		/// The headers of the apps that the available plugins register, read by
+		/// populateAvailableApps.
+		/// </summary>
+		public System.Collections.Generic.List<IclsAppHeader> AvailableApps
+		{
+			get
+			{
+				return m_AvailableApps;
+			}
+		}
 
 		public System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, IclsPluginHeader>> Available
 		{
@@ -1023,6 +1036,19 @@ namespace LorviRa
 			foreach (string file in fileEntries)
 			{
 				addAvailable(file);
+			}
+		}
+
+		/// <summary>
+		/// Asks each available plugin for the apps it registers.
+		/// </summary>
+		public void populateAvailableApps()
+		{
+			m_AvailableApps.Clear();
+			foreach (System.Collections.Generic.KeyValuePair<string, IclsPluginHeader> eqP in m_Available)
+			{
+				IPluginThread plugin = (IPluginThread)Assembly.LoadFrom(eqP.Value.Filename).CreateInstance(eqP.Value.ClassName);
+				plugin.ReadApps(ref m_AvailableApps);
 			}
 		}
 

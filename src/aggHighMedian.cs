@@ -1,5 +1,5 @@
 using System;
-using CKLingoInterfaces;
+using modTCOM;
 
 namespace LorviRa
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Net.Sockets;
 using System.Threading;
 using System.Net;
+using modTCOM;
 
 namespace LorviRa
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CKLingoInterfaces;
+using modTCOM;
 namespace LorviRa
 {
 	public partial class clsTimeCalc

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Timers;
 using System.Windows.Forms;
 // Lingo interfaces
-using DalvoTixInterfaces;
+using modTCOM;
 
 
 namespace LorviRa
@@ -34,6 +34,7 @@ namespace LorviRa
 			lvAppListing.DoubleClick += new EventHandler(lvAppListing_DoubleClick);
 			lvAppListing.ItemSelectionChanged += new ListViewItemSelectionChangedEventHandler(lvAppListing_ItemSelectionChanged);
 			tmr.Elapsed += new ElapsedEventHandler(tmr_Elapsed);
+			mnuViewApps.Click += new EventHandler(mnuViewApps_Click);
 		}
 
 		/// <summary>
@@ -201,6 +202,11 @@ namespace LorviRa
 			{
 				doStart();
 			}
+		}
+
+		private void mnuViewApps_Click(object sender, EventArgs e)
+		{
+			new mainWindow().Show();
 		}
 		#endregion
 

@@ -9,6 +9,11 @@ namespace LorviRa
 {
     partial class mainWindow
     {
+        public mainWindow()
+        {
+            InitializeComponent();
+        }
+
         void LoadApps(object sender, EventArgs e)
         {
             Loaded_Apps.SelectedImageIndex = 2;
@@ -96,6 +101,18 @@ namespace LorviRa
             AppTabHandler(null, 
                 new KeyValuePair<int,string>(0, Loaded_Apps.SelectedNode.Name)
                 );
+        }
+
+        /// <summary>
+        /// Action 0 loads the app with the given key, as LoadApps loads an autostarted one.
+        /// </summary>
+        void AppTabHandler(object sender, KeyValuePair<int, string> action)
+        {
+            if (action.Key == 0)
+            {
+                modTCOM.IclsApp A = Y_Root.loadApp(action.Value);
+                modCB.createbgw(this, ref A);
+            }
         }
     }
 }

@@ -219,12 +219,12 @@ namespace LorviRa
         /// Application.
         /// </summary>
         /// <param name="headerKey">An Application Header Key to load.</param>
-        public void loadApp(string headerKey)
+        public clsApp loadApp(string headerKey)
         {
             foreach(KeyValuePair<string, clsAppHeader> K in m_Available)
             {
-                // Only the first header whose Key matches is loaded, and an unknown key does
-                // nothing and gives no error.
+                // Only the first header whose Key matches is loaded, and an unknown key loads
+                // nothing and returns null.
                 if (K.Value.Key == headerKey)
                 {
                     KeyValuePair<string, clsApp> _Temp = new KeyValuePair<string, clsApp>(headerKey, new clsApp(K.Value));
@@ -238,9 +238,10 @@ namespace LorviRa
                     }
 
                     m_Loaded.Add(_Temp);
-                    break;
+                    return _Temp.Value;
                 }
             }
+            return null;
         }
 
         /// <summary>
