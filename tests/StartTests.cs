@@ -90,6 +90,7 @@ namespace LorviRa.Tests
 		[Fact]
 		public void CreationStringBuildsTheLinkPacingTree()
 		{
+			WriteApps();
 			DMachine.Load();
 			clsTimeCalc tc = new clsTimeCalc("diminsions={[array]:revolving:5:nothing:sum:sum:sum:sum:sum}{[value]:revolving:nothing:sum:sum:sum:sum:sum} autoqueue");
 			Assert.Equal("array", tc.Key);
