@@ -103,7 +103,7 @@ namespace LorviRa
 		/// <summary>
 		/// Every value maps to 1.0, so Combine sums one per value it receives.
 		/// </summary>
-		public object SingleValue(ctcDirection bDirection, ref object dBaseVal, ref colWeightedList cCol, ref bool bFlag)
+		public override object SingleValue(ctcDirection bDirection, object dBaseVal, ref colWeightedList cCol, ref bool bFlag)
 		{
 			return 1.0d;
 		}

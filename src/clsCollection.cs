@@ -7,7 +7,7 @@ namespace LorviRa
 {
     /// <summary>
     /// Items are kept as KeyValuePair&lt;string, object&gt;. Keys are not unique, and key lookups
-    /// return the first match.
+    /// return the first match. Positions run from 1 to Count.
     /// </summary>
     public class clsCollection : CollectionBase
     {
@@ -117,9 +117,9 @@ namespace LorviRa
         }
 
         /// <summary>
-        /// Tries reference identity and then key text first; only after that is Ident read as a
-        /// number. A string key that is not numeric and matches nothing makes Convert.ToInt32
-        /// throw.
+        /// Tries reference identity, then key text for a string Ident; otherwise Ident is read as a
+        /// position from 1. Returns the index in InnerList. A string key that is not numeric and
+        /// matches nothing makes Convert.ToInt32 throw.
         /// </summary>
         private int GetIndex(Object Ident)
         {
@@ -132,14 +132,14 @@ namespace LorviRa
                 {
                     o = InnerList[i];
                     if(o == Ident) {return i;}
-                    if(((KeyValuePair<string,object>)o).Key == Convert.ToString(Ident)){return i;}
+                    if(Ident is string && ((KeyValuePair<string,object>)o).Key == (string)Ident){return i;}
                 }
                 //Searches for index.
                 i=0;
                 for (i = 0; i < InnerList.Count; i++)
                 {
                     o = InnerList[i];
-                    if(i == Convert.ToInt32(Ident)){return i;}
+                    if(i == Convert.ToInt32(Ident) - 1){return i;}
                 }
             }
             return -1;
@@ -186,7 +186,7 @@ namespace LorviRa
             for (int i = c; i >= 0; i--)
             {
                 o = InnerList[i];
-                if (i == Index)
+                if (i == Index - 1)
                 {
                     InnerList.Remove(o);
                 }
@@ -197,7 +197,7 @@ namespace LorviRa
         {
             get
             {
-                return (KeyValuePair<string, Object>)InnerList[index];
+                return (KeyValuePair<string, Object>)InnerList[index - 1];
             }
         }
 

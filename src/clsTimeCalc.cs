@@ -387,7 +387,7 @@ namespace LorviRa
 			int position = 0;
 			object value = null;
 			object itemValue = null;
-			object extra = 0;
+			object extra = 0d;
 			colWeightedList weightedList = null;
 			bool aggFlag = false;
 			this.aggregationPos(ref iStart);
@@ -406,19 +406,13 @@ namespace LorviRa
 			if (this.m_Count >= 0)
 			{
 				// In Auto nodes, position 0 stands for this node's own single value and position p
-				// stands for m_List[p-1]. A range of 0..Count therefore covers the single value
-				// plus every child.
+				// stands for m_List[p-1]. The range 0..Count, both ends included, therefore covers
+				// the single value plus every child, in either direction.
 				if (this.m_Type == ctcType.Auto)
 				{
 					if (this.m_List.Count > 0)
 					{
 						position = iStart;
-						if (bDirection == ctcDirection.Backward)
-						{
-							// Moving backward starts one slot below the exclusive upper bound. For
-							// example, with start 3 and end 0 the walk visits 2, 1 and 0.
-							position--;
-						}
 						value = aAgg.Base(bDirection, ref weightedList, ref aggFlag);
 						do
 						{
@@ -444,7 +438,7 @@ namespace LorviRa
 							}
 							// The stop test comes after the step, so the loop always runs at least
 							// once, even when start equals end.
-							done = ((bDirection == ctcDirection.Backward) ? (position < iEnd) : (position >= iEnd));
+							done = ((bDirection == ctcDirection.Backward) ? (position < iEnd) : (position > iEnd));
 						}
 						while (!done);
 						aAgg.Finish(bDirection, ref value, ref itemValue, ref extra, ref weightedList, ref aggFlag);

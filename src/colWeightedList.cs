@@ -210,7 +210,7 @@ namespace LorviRa {
                 // bHit makes the first entry the initial maximum. Without it, a list of only
                 // negative values would never beat the starting 0.
                 bool bHit = false;
-                foreach (System.Collections.Generic.KeyValuePair<string, colWeightedList.clsWeightedValue> wValue in c) {
+                foreach (System.Collections.Generic.KeyValuePair<string, colWeightedList.clsWeightedValue> wValue in Entries()) {
                     if ((double)wValue.Value.value > HighestValue || !bHit) {
                         HighestValue = (double)wValue.Value.value;
                         bHit = true;
@@ -251,7 +251,7 @@ namespace LorviRa {
                 // bHit makes the first entry the initial minimum. Without it, a list of only
                 // positive values would never fall below the starting 0.
                 bool bHit = false;
-                foreach (System.Collections.Generic.KeyValuePair<string, colWeightedList.clsWeightedValue> wValue in c) {
+                foreach (System.Collections.Generic.KeyValuePair<string, colWeightedList.clsWeightedValue> wValue in Entries()) {
                     if ((double)wValue.Value.value < LowestValue || !bHit) {
                         LowestValue = (double)wValue.Value.value;
                         bHit = true;
@@ -304,7 +304,7 @@ namespace LorviRa {
                     }
                 } else {
                     ReturnArray = new object[1];
-                    ReturnArray[0] = (double)((colWeightedList.clsWeightedValue)c[((dHalfCount + 0.5d) / 1d)].Value).value;
+                    ReturnArray[0] = (double)((colWeightedList.clsWeightedValue)c[dHalfCount + 1].Value).value;
                 }
             }
             return (ReturnArray);
@@ -319,7 +319,7 @@ namespace LorviRa {
             if (c.Count > 0) {
                 //' we don't need to sort here because we manually fetching the highest
                 colWeightedList.clsWeightedValue oHighestWeight = new colWeightedList.clsWeightedValue(null, null);
-                foreach (System.Collections.Generic.KeyValuePair<string, colWeightedList.clsWeightedValue> wValue in c) {
+                foreach (System.Collections.Generic.KeyValuePair<string, colWeightedList.clsWeightedValue> wValue in Entries()) {
                     // Weights are cast to double, so every stored weight must be a boxed double.
                     if (oHighestWeight.weight == null || (double)wValue.Value.weight > (double)oHighestWeight.weight) {
                         oHighestWeight.value = wValue.Value.value;
@@ -358,7 +358,7 @@ namespace LorviRa {
             if (c.Count > 0) {
                 //' we don't need to sort here because we manually fetching the lowest
                 colWeightedList.clsWeightedValue oLowestWeight = new colWeightedList.clsWeightedValue(null, null);
-                foreach (System.Collections.Generic.KeyValuePair<string, colWeightedList.clsWeightedValue> wValue in c) {
+                foreach (System.Collections.Generic.KeyValuePair<string, colWeightedList.clsWeightedValue> wValue in Entries()) {
                     if (oLowestWeight.weight == null || (double)wValue.Value.weight < (double)oLowestWeight.weight) {
                         oLowestWeight.value = wValue.Value.value;
                         oLowestWeight.weight = wValue.Value.weight;
@@ -409,7 +409,7 @@ namespace LorviRa {
                     }
                 } else {
                     ReturnArray = new object[1];
-                    ReturnArray[0] = (double)((colWeightedList.clsWeightedValue)c[((dHalfCount + 0.5d) / 1d)].Value).value;
+                    ReturnArray[0] = (double)((colWeightedList.clsWeightedValue)c[dHalfCount + 1].Value).value;
                 }
             }
             return (ReturnArray);
@@ -465,13 +465,21 @@ namespace LorviRa {
                     }
                 } else {
                     ReturnArray = new object[1];
-                    ReturnArray[0] = (double)((colWeightedList.clsWeightedValue)coll[((dHalfCount + 0.5d) / 1d)].Value).value;
+                    ReturnArray[0] = (double)((colWeightedList.clsWeightedValue)coll[dHalfCount + 1].Value).value;
                 }
                 // coll is local, so clearing it does not touch the main list.
                 coll.Clear();
                 coll = null;
             }
             return (ReturnArray);
+        }
+        /// <summary>
+        /// The entries with their weighted values typed, as the value and weight scans read them.
+        /// </summary>
+        private System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, colWeightedList.clsWeightedValue>> Entries() {
+            foreach (System.Collections.Generic.KeyValuePair<string, object> p in c) {
+                yield return new System.Collections.Generic.KeyValuePair<string, colWeightedList.clsWeightedValue>(p.Key, (colWeightedList.clsWeightedValue)p.Value);
+            }
         }
         /// <summary>
         /// gets a weight for a corresponding value. returns 'null' if value if not found
