@@ -359,9 +359,10 @@ namespace LorviRa
 		{
 			try
 			{
-				while (Links.Count > 0)
+				// linkRemove keeps the entries in Links, so each index is visited once.
+				for (int index = Links.Count - 1; index >= 0; index--)
 				{
-					linkRemove(Links.Count - 1);
+					linkRemove(index);
 				}
 			}
 			catch (Exception)
@@ -555,8 +556,9 @@ namespace LorviRa
 
 		public virtual void Main()
 		{
-			// Fallback body that only reports that a subclass should override Main.
-			Console.WriteLine(m_Assembly.Key + ">\tOver-ride Main()!");
+			// Fallback body that only reports that a subclass should override Main. Threads made
+			// by name and port have no plugin header, so the thread's name is reported.
+			Console.WriteLine(m_Name + ">\tOver-ride Main()!");
 		}
 
 		public string Name

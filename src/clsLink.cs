@@ -132,7 +132,8 @@ namespace LorviRa
                 return 0;
             }
 
-            if (!m_Sock.IsBound)
+            // Under Mono an accepted socket reports IsBound false although it is connected.
+            if (!(m_Sock.IsBound || m_Sock.Connected))
             {
                 return 0;
             }
@@ -173,7 +174,7 @@ namespace LorviRa
                 {
                     return 0;
                 }
-                if (!m_Sock.IsBound)
+                if (!(m_Sock.IsBound || m_Sock.Connected))
                 {
                     return 0;
                 }
@@ -205,7 +206,7 @@ namespace LorviRa
                 return 0;
             }
 
-            if (!m_Sock.IsBound)
+            if (!(m_Sock.IsBound || m_Sock.Connected))
             {
                 return 0;
             }
@@ -680,7 +681,7 @@ namespace LorviRa
         private void tsShutDown()
         {
             m_State = ctlState.ShutDownQuery;
-            if (m_Sock.IsBound == true)
+            if (m_Sock.IsBound || m_Sock.Connected)
             {
                 m_Sock.Close(m_WaitOnShutDown);
             }

@@ -99,13 +99,17 @@ namespace modTCOM
 		void ProcessMessage(int index, string sMsg);
 	}
 
+	/// <summary>
+	/// A link either listens and accepts peers, or carries messages. A server link listens; a
+	/// client or remote link carries messages as an accepted one does.
+	/// </summary>
 	public enum ctlRole
 	{
 		Accept,
 		Listen,
-		ctCLIENT,
-		ctSERVER,
-		ctlRemote
+		ctCLIENT = Accept,
+		ctSERVER = Listen,
+		ctlRemote = Accept
 	}
 
 	public enum ctlPolarity
