@@ -111,8 +111,16 @@ namespace LorviRa
 
         ~clsApp()
         {
-            Threads.Clear();
-            Plugins.clearLoaded();
+            // Threads and Plugins may have been finalized first, so failures are swallowed rather
+            // than left to escape the finalizer, which would end the process.
+            try
+            {
+                Threads.Clear();
+                Plugins.clearLoaded();
+            }
+            catch (Exception)
+            {
+            }
             m_ConsoleMessages = null;
             def = null;
         }
