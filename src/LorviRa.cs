@@ -1082,6 +1082,7 @@ namespace LorviRa
 							// true without creating an instance.
 							IclsThread t = new trdDynamic(m_Available[AvailableIndex].Value, ref App.Threads);
 							App.Threads.Add(ref t);
+							m_Available[AvailableIndex].Value.Instances++;
 						}
 						return true;
 					}

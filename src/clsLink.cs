@@ -730,6 +730,9 @@ namespace LorviRa
                         Console.WriteLine(t.Name + " Listening On: " + ptIPEP.ToString());
                         m_Sock.Bind(ptIPEP);
                         m_Sock.Listen(MaxPending);
+                        // Accept then fails at once when no peer is pending, so a tick takes only
+                        // the pending peers and a shut down listener closes on its next tick.
+                        m_Sock.Blocking = false;
                         break;
                 }
                 m_State = ctlState.Run;

@@ -185,6 +185,9 @@ namespace LorviRa
 			// Resize is only hooked in InitEvents, so the first layout is applied here by hand.
 			doResize();
 			doStart();
+			// The timer's handler touches controls, so its ticks run on the form's thread.
+			tmr.SynchronizingObject = this;
+			tmr.Start();
 		}
 
 		private void frmMain_Resize(object sender, EventArgs e)

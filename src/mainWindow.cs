@@ -46,14 +46,16 @@ namespace LorviRa
                     iclsAH.Instances++;
                     m_AppCategory.Add(iclsAH.AppGroup);
                 }
+            }
 
-                // LOAD XML APPS
-                foreach (KeyValuePair<string, clsAppHeader> k in Y_Root.Apps.Available)
-                {
-                    // Each group is added only once, so it becomes a single tree node.
-                    if (!m_AppCategory.Contains(k.Value.AppGroup))
-                        m_AppCategory.Add(k.Value.AppGroup);
-                }
+            // LOAD XML APPS
+            // Every time the window opens, as the registered apps stay in Available, so each group
+            // has its node for the apps added below.
+            foreach (KeyValuePair<string, clsAppHeader> k in Y_Root.Apps.Available)
+            {
+                // Each group is added only once, so it becomes a single tree node.
+                if (!m_AppCategory.Contains(k.Value.AppGroup))
+                    m_AppCategory.Add(k.Value.AppGroup);
             }
 
             // ADD BASE GROUPS

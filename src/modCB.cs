@@ -31,7 +31,7 @@ namespace LorviRa
 		{
 			for (int i = 0; i < threads.Count(); i++)
 			{
-				if ((threads[i].State() & (System.Threading.ThreadState.Stopped | System.Threading.ThreadState.Unstarted)) == 0)
+				if ((threads[i].State() & (System.Threading.ThreadState.Stopped | System.Threading.ThreadState.Aborted | System.Threading.ThreadState.Unstarted)) == 0)
 				{
 					return true;
 				}

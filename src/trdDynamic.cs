@@ -62,6 +62,8 @@ namespace LorviRa
                         break;
                     case ctOpState.ctsStarting:
                         break;
+                    // A fresh thread starts in the state clsThread's constructor sets.
+                    case ctOpState.ctStopped:
                     case ctOpState.dsInitializing:
                         Console.WriteLine(m_Assembly.Key + ">\tdyn.Initializing");
                         // State moves to dsLoading before the spawn, so a failed spawn still

@@ -15,9 +15,23 @@ namespace LorviRa.Tests
 		readonly Socket sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 		string pending = "";
 
+		/// <summary>
+		/// Connects, retrying for a few seconds while the link starts listening.
+		/// </summary>
 		public Peer(int port)
 		{
-			sock.Connect(modNetworking.LocalNonLoopbackIP(), port);
+			for (int tries = 1; ; tries++)
+			{
+				try
+				{
+					sock.Connect(modNetworking.LocalNonLoopbackIP(), port);
+					return;
+				}
+				catch (SocketException) when (tries < 30)
+				{
+					Thread.Sleep(200);
+				}
+			}
 		}
 
 		public void SendRaw(string wire)

@@ -34,16 +34,36 @@ namespace LorviRa.Tests
 			return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
 		}
 
+		/// <summary>
+		/// The main window, shown. Disposing it also stops its 1 s timer, which would otherwise
+		/// go on ticking on a disposed form.
+		/// </summary>
+		internal sealed class ShownMain : IDisposable
+		{
+			public readonly frmMain Form = new frmMain();
+
+			public ShownMain()
+			{
+				Form.Show();
+				Application.DoEvents();
+			}
+
+			public void Dispose()
+			{
+				Field<System.Timers.Timer>(Form, "tmr").Stop();
+				Form.Dispose();
+			}
+		}
+
 		[Fact]
 		public void MainWindowRegistersAggregationsAndListsAppsByGroup()
 		{
 			WriteApps("KEY notes\nNAME Notes\nAPPGROUP My Tools\nICON script_code.png\nDESCRIPTION Keeps notes\n",
 				"KEY clock\nNAME Clock\nAPPGROUP my tools\nDESCRIPTION Tells the time\n",
 				"KEY game\nNAME Game\nAPPGROUP Fun\n");
-			using (frmMain main = new frmMain())
+			using (ShownMain shown = new ShownMain())
 			{
-				main.Show();
-				Application.DoEvents();
+				frmMain main = shown.Form;
 				Assert.Equal(21, DMachine.Aggregations.Count);
 				foreach (string key in new[] { "SUM", "MULTIPLY", "MEAN", "DISTINCT", "RUNNINGAVERAGE", "OPEN", "CLOSE", "HIGH", "LOW",
 					"HIGHMODE", "LOWMODE", "AVERAGEMODE", "HIGHANTIMODE", "LOWANTIMODE", "AVERAGEANTIMODE",
