@@ -80,6 +80,15 @@ namespace LorviRa.Tests
 				Assert.Same(notes.Group, clock.Group);
 				Assert.NotSame(notes.Group, listing.Items.Cast<ListViewItem>().Single(i => (string)i.Tag == "game").Group);
 				Assert.Equal(2, listing.Groups.Count);
+
+				// DMachine > Unload empties the listing, and Load fills it again.
+				System.Reflection.MethodInfo loadUnload = typeof(frmMain).GetMethod("mnuDMachineLoadUnload_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+				loadUnload.Invoke(main, new object[] { null, EventArgs.Empty });
+				Assert.Empty(listing.Items);
+				Assert.Null(DMachine.Aggregations);
+				loadUnload.Invoke(main, new object[] { null, EventArgs.Empty });
+				Assert.Equal(3, listing.Items.Count);
+				Assert.Equal(21, DMachine.Aggregations.Count);
 			}
 		}
 	
