@@ -16,13 +16,17 @@ namespace LorviRa.Tests
 		const string ExampleApp = "KEY exampleapp\nNAME Example App\nAPPGROUP Examples\nPLUGIN example\n";
 
 		/// <summary>
-		/// Writes the .app files and puts the example plugin into the Plugins folder beside them.
+		/// Writes the .app files and puts the example plugin into the Plugins folder beside them
+		/// when it is not there or older: Mono maps a loaded assembly's file, so writing over it
+		/// while the test process has it loaded can crash the process.
 		/// </summary>
 		static void Provide(params string[] apps)
 		{
 			StartTests.WriteApps(apps);
-			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExamplePlugin", "ExamplePlugin.dll"),
-				AppDomain.CurrentDomain.BaseDirectory + "Plugins" + Path.DirectorySeparatorChar + "ExamplePlugin.dll", true);
+			string built = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExamplePlugin", "ExamplePlugin.dll");
+			string plugin = AppDomain.CurrentDomain.BaseDirectory + "Plugins" + Path.DirectorySeparatorChar + "ExamplePlugin.dll";
+			if (!File.Exists(plugin) || File.GetLastWriteTimeUtc(plugin) < File.GetLastWriteTimeUtc(built))
+				File.Copy(built, plugin, true);
 			DMachine.Load();
 		}
 
