@@ -142,7 +142,7 @@ namespace LorviRa
                         sPair[1] = (lCount + 1).ToString();
 
                         // send back
-                        this.Links[1].MessagesOut.Enqueue(sPair[0] + " " + sPair[1]);
+                        this.Links[index].MessagesOut.Enqueue(sPair[0] + " " + sPair[1]);
                     }
                 }
             }

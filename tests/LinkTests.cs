@@ -146,6 +146,20 @@ namespace LorviRa.Tests
 		}
 
 		[Fact]
+		public void CountersGoBackToTheLinkTheyCameFrom()
+		{
+			StartController();
+			using (Peer first = new Peer(3250))
+			using (Peer second = new Peer(3250))
+			{
+				Assert.Equal(new[] { "Actrl" }, second.Receive(1));
+				second.Send("apples 7");
+				Assert.Equal(new[] { "apples 8" }, second.Receive(1));
+				Assert.Equal(new[] { "Actrl" }, first.Receive(2, 2));
+			}
+		}
+
+		[Fact]
 		public void FramingEscapesTheMarkerBytes()
 		{
 			string message = "a" + (char)180 + "b" + (char)181 + "c" + (char)180 + (char)81;
