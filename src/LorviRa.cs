@@ -833,7 +833,8 @@ namespace LorviRa
 		}
 
 		/// <summary>
-		/// Live instance count. Load compares it with MaxInstances, and removeLoaded decrements it.
+		/// Live instance count. Load compares it with MaxInstances and raises it, and removeLoaded
+		/// decrements it.
 		/// </summary>
 		public int Instances
 		{

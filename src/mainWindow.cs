@@ -79,8 +79,7 @@ namespace LorviRa
                 Node.Name = iclsAH.Key;
                 Node.ToolTipText = string.Concat("file: CLR<<", iclsAH.Icon, ">> ", iclsAH.Description);
                 Node.ContextMenuStrip = contxtmnu;
-                // Indexing by group name returns null when no group node exists, and Add then
-                // throws NullReferenceException.
+                // Every group has its node, added above from the registered and file apps.
                 Loaded_Apps.Nodes[iclsAH.AppGroup].Nodes.Add(Node);
             }
 
