@@ -579,8 +579,8 @@ namespace LorviRa
         }
 
         /// <summary>
-        /// Creates the timer once. AutoReset false means each tick must call MyRun again, so a slow
-        /// step never overlaps with the next one.
+        /// Creates the timer once and sets it to the current interval. AutoReset false means each
+        /// tick must call MyRun again, so a slow step never overlaps with the next one.
         /// </summary>
         private void MyRun()
         {
@@ -592,6 +592,7 @@ namespace LorviRa
                 tmr.Elapsed += tmr_Elapsed;
             }
             // ---Set Properties
+            tmr.Interval = m_Interval;
             tmr.AutoReset = false;
             tmr.Enabled = true;
             tmr.Start();
@@ -616,20 +617,20 @@ namespace LorviRa
         {
             m_TC.Queue(dActions);
             dActions = (double)m_TC.AggregateFromQuery("{RUNNINGAVERAGE:beg:end:complete}");
-            // Busier than one action per tick: grows the interval, but only while it is below
-            // IntervalHigh.
+            // Busier than one action per tick: shortens the interval toward IntervalHigh, and an
+            // idle link lengthens it toward IntervalLow, neither past its bound.
             if (dActions > 1)
             {
-                if (m_Interval < m_IntervalHigh)
+                if (m_Interval > m_IntervalHigh)
                 {
-                    m_Interval = m_Interval + m_IntervalQuanta;
+                    m_Interval = Math.Max(m_Interval - m_IntervalQuanta, m_IntervalHigh);
                 }
             }
             else if (dActions < 0.5)
             {
-                if (m_Interval > m_IntervalLow)
+                if (m_Interval < m_IntervalLow)
                 {
-                    m_Interval = m_Interval - m_IntervalQuanta;
+                    m_Interval = Math.Min(m_Interval + m_IntervalQuanta, m_IntervalLow);
                 }
             }
         }
@@ -661,8 +662,6 @@ namespace LorviRa
                         i = i + PerformListen();
                         break;
                 }
-                // The new m_Interval is used only by a timer created after this point, because
-                // MyRun creates the timer only when it is null.
                 CalculateInterval(i);
             }
             catch (Exception ex)

@@ -159,6 +159,48 @@ namespace LorviRa.Tests
 			}
 		}
 
+		/// <summary>
+		/// An idle listener slows by IntervalQuanta a tick up to IntervalLow, each tick coming at
+		/// the current interval; a busy accepted link speeds up to IntervalHigh. Neither passes its
+		/// bound.
+		/// </summary>
+		[Fact]
+		public void LinksPaceThemselvesBetweenTheirBounds()
+		{
+			StartTests.WriteApps();
+			DMachine.Load();
+			clsLinker busy = new clsLinker(modNetworking.LocalNonLoopbackIP(), 3272);
+			using (Peer peer = new Peer(3272))
+			{
+				clsLinker idle = new clsLinker(modNetworking.LocalNonLoopbackIP(), 3271);
+				clsLink listener = (clsLink)idle.Links[0];
+				listener.IntervalQuanta = 50;
+				listener.IntervalLow = 300;
+				listener.Interval = 100;
+				List<int> slow = new List<int>(), fast = new List<int>();
+				DateTime firstStep = DateTime.MaxValue, lastStep = DateTime.MaxValue;
+				DateTime until = DateTime.Now.AddSeconds(4);
+				while (DateTime.Now < until)
+				{
+					peer.Send("tick 1");
+					if (slow.Count == 0 || slow[slow.Count - 1] != listener.Interval)
+						slow.Add(listener.Interval);
+					if (slow.Count == 2 && firstStep == DateTime.MaxValue) firstStep = DateTime.Now;
+					if (listener.Interval == 300 && lastStep == DateTime.MaxValue) lastStep = DateTime.Now;
+					int interval = busy.GetLinkCount() > 1 ? ((clsLink)busy.Links[1]).Interval : 0;
+					if (interval > 0 && (fast.Count == 0 || fast[fast.Count - 1] != interval))
+						fast.Add(interval);
+					Thread.Sleep(10);
+				}
+				idle.linkClear();
+				busy.linkClear();
+				Assert.Equal(new[] { 100, 150, 200, 250, 300 }, slow);
+				// Three ticks of 150, 200 and 250 ms; at the first interval of 500 ms they took 1500.
+				Assert.InRange((lastStep - firstStep).TotalMilliseconds, 0, 1100);
+				Assert.Equal(new[] { 500, 400, 300, 200, 100 }, fast);
+			}
+		}
+
 		[Fact]
 		public void FramingEscapesTheMarkerBytes()
 		{
