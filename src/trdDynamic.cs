@@ -34,8 +34,8 @@ namespace LorviRa
         }
 
         /// <summary>
-        /// On failure only a console line is written; m_DynObj stays null, so the next dsLoading
-        /// pass dereferences it.
+        /// On failure a console line is written, the plugin is dropped and the state goes to
+        /// ctsError, so the loop reports the error, stops and idles.
         /// </summary>
         private void DynSpawn()
         {
@@ -48,6 +48,8 @@ namespace LorviRa
             catch (Exception eX)
             {
                 Console.WriteLine(m_Assembly.Key + ">\tUnable to spawn: " + eX.Message);
+                m_DynObj = null;
+                OpState = ctOpState.ctsError;
             }
         }
 
@@ -66,8 +68,8 @@ namespace LorviRa
                     case ctOpState.ctStopped:
                     case ctOpState.dsInitializing:
                         Console.WriteLine(m_Assembly.Key + ">\tdyn.Initializing");
-                        // State moves to dsLoading before the spawn, so a failed spawn still
-                        // leaves the loop in dsLoading.
+                        // State moves to dsLoading before the spawn; a failed spawn sets
+                        // ctsError instead.
                         OpState = ctOpState.dsLoading;
                         DynSpawn();
                         break;
@@ -139,9 +141,11 @@ namespace LorviRa
                         { OpState = ctOpState.ctsIdle; }
                         break;
                 }
-                // Paces the loop at about 100 ms per pass through the plugin, so this call needs
-                // m_DynObj set in every state, idle included.
-                m_DynObj.Sleep(100);
+                // Paces the loop at about 100 ms per pass, through the plugin while there is one.
+                if (m_DynObj != null)
+                { m_DynObj.Sleep(100); }
+                else
+                { System.Threading.Thread.Sleep(100); }
 
             }
         }

@@ -153,6 +153,37 @@ namespace LorviRa.Tests
 			}
 		}
 
+		/// <summary>
+		/// A plugin whose class cannot be made: its thread reports the failure, stops and idles,
+		/// and the process goes on.
+		/// </summary>
+		[Fact]
+		public void FailedSpawnGoesThroughErrorAndStopToIdle()
+		{
+			Provide();
+			IclsPluginHeader header = new clsPluginHeader(AppDomain.CurrentDomain.BaseDirectory + "Plugins" + Path.DirectorySeparatorChar + "ExamplePlugin.dll",
+				"Broken", "broken", "Examples", "application.png", "ExamplePlugin.Missing", "", 1, false, ePluginType.PT_THREAD, 3273);
+			IcolThreader threads = new colThreader();
+			TextWriter console = Console.Out;
+			StringWriter written = new StringWriter();
+			Console.SetOut(TextWriter.Synchronized(written));
+			trdDynamic thread = new trdDynamic(header, ref threads);
+			try
+			{
+				Assert.True(WaitFor(() => thread.OpState == ctOpState.ctsIdle));
+				Thread.Sleep(300);
+				Assert.Equal(0, (int)(thread.State() & ThreadState.Stopped));
+			}
+			finally
+			{
+				Console.SetOut(console);
+				thread.Stop();
+			}
+			string log = written.ToString();
+			int spawn = log.IndexOf("broken>\tUnable to spawn"), error = log.IndexOf("broken>\tdyn.Error"), stopping = log.IndexOf("broken>\tdyn.Stopping");
+			Assert.True(spawn >= 0 && spawn < error && error < stopping, log);
+		}
+
 		[Fact]
 		public void AppsWindowListsRegisteredAndFileAppsByGroupAndAutostarts()
 		{
