@@ -14,6 +14,7 @@ namespace LorviRa.Tests
 	public class PluginTests
 	{
 		const string ExampleApp = "KEY exampleapp\nNAME Example App\nAPPGROUP Examples\nPLUGIN example\n";
+		static readonly string PluginFile = AppDomain.CurrentDomain.BaseDirectory + "Plugins" + Path.DirectorySeparatorChar + "ExamplePlugin.dll";
 
 		/// <summary>
 		/// Writes the .app files and puts the example plugin into the Plugins folder beside them
@@ -24,9 +25,8 @@ namespace LorviRa.Tests
 		{
 			StartTests.WriteApps(apps);
 			string built = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExamplePlugin", "ExamplePlugin.dll");
-			string plugin = AppDomain.CurrentDomain.BaseDirectory + "Plugins" + Path.DirectorySeparatorChar + "ExamplePlugin.dll";
-			if (!File.Exists(plugin) || File.GetLastWriteTimeUtc(plugin) < File.GetLastWriteTimeUtc(built))
-				File.Copy(built, plugin, true);
+			if (!File.Exists(PluginFile) || File.GetLastWriteTimeUtc(PluginFile) < File.GetLastWriteTimeUtc(built))
+				File.Copy(built, PluginFile, true);
 			DMachine.Load();
 		}
 
@@ -161,8 +161,7 @@ namespace LorviRa.Tests
 		public void FailedSpawnGoesThroughErrorAndStopToIdle()
 		{
 			Provide();
-			IclsPluginHeader header = new clsPluginHeader(AppDomain.CurrentDomain.BaseDirectory + "Plugins" + Path.DirectorySeparatorChar + "ExamplePlugin.dll",
-				"Broken", "broken", "Examples", "application.png", "ExamplePlugin.Missing", "", 1, false, ePluginType.PT_THREAD, 3273);
+			IclsPluginHeader header = new clsPluginHeader(PluginFile, "Broken", "broken", "Examples", "application.png", "ExamplePlugin.Missing", "", 1, false, ePluginType.PT_THREAD, 3273);
 			IcolThreader threads = new colThreader();
 			TextWriter console = Console.Out;
 			StringWriter written = new StringWriter();
