@@ -92,8 +92,8 @@ namespace LorviRa
         }
 
         /// <summary>
-        /// Returns false on any socket error, which also ends the accept loop, so one failed accept
-        /// ends this tick's batch.
+        /// Returns false when no peer is pending or on any socket error, either of which ends this
+        /// tick's batch.
         /// </summary>
         private bool pAccept(ref System.Net.Sockets.Socket s)
         {
@@ -104,6 +104,11 @@ namespace LorviRa
                     return false;
                 }
                 if (!m_Sock.IsBound)
+                {
+                    return false;
+                }
+                // Only a pending peer is accepted, so Accept never waits and the tick goes on.
+                if (!m_Sock.Poll(0, SelectMode.SelectRead))
                 {
                     return false;
                 }
@@ -729,9 +734,6 @@ namespace LorviRa
                         Console.WriteLine(t.Name + " Listening On: " + ptIPEP.ToString());
                         m_Sock.Bind(ptIPEP);
                         m_Sock.Listen(MaxPending);
-                        // Accept then fails at once when no peer is pending, so a tick takes only
-                        // the pending peers and a shut down listener closes on its next tick.
-                        m_Sock.Blocking = false;
                         break;
                 }
                 m_State = ctlState.Run;
