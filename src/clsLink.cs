@@ -191,6 +191,11 @@ namespace LorviRa
                 else
                 {
                     count = 0;
+                    // Readable with nothing to read: the peer has closed the connection.
+                    if (m_Sock.Poll(0, SelectMode.SelectRead) && m_Sock.Available == 0)
+                    {
+                        m_State = ctlState.ShutDown;
+                    }
                 }
                 return count;
             }
@@ -492,7 +497,7 @@ namespace LorviRa
         }
 
         /// <summary>
-        /// Setting this disconnects the socket and calls Listen again with the new backlog.
+        /// Setting this disconnects a connected socket and calls Listen again with the new backlog.
         /// </summary>
         public int MaxPending
         {
@@ -500,7 +505,10 @@ namespace LorviRa
             set
             {
                 m_MaxPending = value;
-                m_Sock.Disconnect(true);
+                if (m_Sock.Connected)
+                {
+                    m_Sock.Disconnect(true);
+                }
                 m_Sock.Listen(value);
             }
         }
@@ -842,9 +850,8 @@ namespace LorviRa
             m_Sock = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
             m_StartAction = ctlStartAction.StartConnect;
-            // Connect goes to this host's own non-loopback address on the given port, and hostname
-            // is not used.
-            ptIPEP = new IPEndPoint(modNetworking.LocalNonLoopbackIP(), port);
+            // Connect goes to the first IPv4 address of hostname, as the socket is IPv4.
+            ptIPEP = new IPEndPoint(Array.Find(Dns.GetHostAddresses(hostname), ip => ip.AddressFamily == AddressFamily.InterNetwork), port);
 
             MyNew(ref parent, role, polarity);
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using modTCOM;
@@ -199,6 +200,29 @@ namespace LorviRa.Tests
 				Assert.InRange((lastStep - firstStep).TotalMilliseconds, 0, 1100);
 				Assert.Equal(new[] { 500, 400, 300, 200, 100 }, fast);
 			}
+		}
+
+		/// <summary>
+		/// A listener given a new backlog still accepts; a connect link reaches the host it names
+		/// and gets the greeting; an accepted link ends when its peer closes.
+		/// </summary>
+		[Fact]
+		public void ConnectLinksReachTheNamedHostAndEndWhenThePeerCloses()
+		{
+			StartTests.WriteApps();
+			DMachine.Load();
+			clsLinker server = new clsLinker(IPAddress.Loopback, 3274, "hi");
+			clsLink listener = (clsLink)server.Links[0];
+			Assert.True(PluginTests.WaitFor(() => listener.State == ctlState.Run));
+			listener.MaxPending = 5;
+			clsLinker client = new clsLinker(IPAddress.Loopback, 3275);
+			IclsLink toServer = client.Links[client.linkAdd("localhost", 3274)];
+			Assert.True(PluginTests.WaitFor(() => toServer.MessagesIn.Count > 0));
+			Assert.Equal("hi", toServer.MessagesIn.Dequeue());
+			clsLink accepted = (clsLink)server.Links[1];
+			client.linkClear();
+			Assert.True(PluginTests.WaitFor(() => accepted.State == ctlState.Finish));
+			server.linkClear();
 		}
 
 		[Fact]

@@ -55,7 +55,7 @@ namespace LorviRa.Tests
 			throw new TimeoutException("port 3300 still held");
 		}
 
-		static bool WaitFor(Func<bool> condition)
+		internal static bool WaitFor(Func<bool> condition)
 		{
 			DateTime until = DateTime.Now.AddSeconds(8);
 			while (!condition() && DateTime.Now < until)
