@@ -264,6 +264,8 @@ namespace LorviRa
             catch (Exception ex)
             {
                 Console.WriteLine(t.Name + " ERROR: " + ex.Message);
+                Err = ex;
+                m_State = ctlState.Error;
             }
 
             // Remove Sent Data
