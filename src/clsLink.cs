@@ -730,6 +730,7 @@ namespace LorviRa
                 {
                     case ctlStartAction.StartAccept:
                         Console.WriteLine(t.Name + " Accepting: " + ptSock.RemoteEndPoint.ToString());
+                        m_Sock.Close();
                         m_Sock = ptSock;
                         if (m_Greeting.Length > 0)
                         {
@@ -818,7 +819,7 @@ namespace LorviRa
             // The ID is a tick count, so two links made within the same tick get the same ID.
             m_UniqueID = DateTime.Now.Ticks.ToString();
             m_Greeting = sGreeting;
-            // This socket is replaced in tsStart by the accepted socket passed in.
+            // This socket is closed and replaced in tsStart by the accepted socket passed in.
             m_Sock = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
             m_StartAction = ctlStartAction.StartAccept;
