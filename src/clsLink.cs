@@ -816,8 +816,7 @@ namespace LorviRa
 
         public clsLink(clsLinker parent, ctlRole role, ctlPolarity polarity, ref System.Net.Sockets.Socket sock, string sGreeting)
         {
-            // The ID is a tick count, so two links made within the same tick get the same ID.
-            m_UniqueID = DateTime.Now.Ticks.ToString();
+            m_UniqueID = Guid.NewGuid().ToString();
             m_Greeting = sGreeting;
             // This socket is closed and replaced in tsStart by the accepted socket passed in.
             m_Sock = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
@@ -837,7 +836,7 @@ namespace LorviRa
 
         public clsLink(clsLinker parent, ctlRole role, ctlPolarity polarity, System.Net.IPEndPoint localEP, string sGreeting)
         {
-            m_UniqueID = DateTime.Now.Ticks.ToString();
+            m_UniqueID = Guid.NewGuid().ToString();
             m_Greeting = sGreeting;
             m_Sock = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
@@ -849,7 +848,7 @@ namespace LorviRa
 
         public clsLink(clsLinker parent, ctlRole role, ctlPolarity polarity, string hostname, int port)
         {
-            m_UniqueID = DateTime.Now.Ticks.ToString();
+            m_UniqueID = Guid.NewGuid().ToString();
             m_Sock = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
             m_StartAction = ctlStartAction.StartConnect;
