@@ -15,22 +15,20 @@ namespace LorviRa
         private System.Reflection.Assembly m_Asm = null;
 
         /// <summary>
-        /// Drops the plugin and the assembly reference and returns to idle; the loaded assembly
-        /// itself stays in the process, since LoadFrom assemblies cannot be unloaded from the
-        /// AppDomain.
+        /// Kills the plugin and drops the assembly reference; ctsKill drops the plugin once it
+        /// reports DoneKill and returns to idle. The loaded assembly itself stays in the process,
+        /// since LoadFrom assemblies cannot be unloaded from the AppDomain.
         /// </summary>
         private void DynKill()
         {
             if (m_DynObj != null)
             {
                 m_DynObj.Kill();
-                m_DynObj = null;
             }
             if (m_Asm != null)
             {
                 m_Asm = null;
             }
-            OpState = ctOpState.ctsIdle;
         }
 
         /// <summary>
@@ -125,8 +123,7 @@ namespace LorviRa
                         break;
                     case ctOpState.ctsStop:
                         Console.WriteLine(m_Assembly.Key + ">\tdyn.Stopping");
-                        // State is set to ctsKill before DynKill, but DynKill then sets ctsIdle,
-                        // so ctsKill is normally skipped.
+                        // ctsKill then waits for the plugin's DoneKill.
                         OpState = ctOpState.ctsKill;
                         DynKill();
                         break;
@@ -135,7 +132,10 @@ namespace LorviRa
                         if (m_DynObj != null)
                         {
                             if (m_DynObj.DoneKill)
-                            { OpState = ctOpState.ctsIdle; }
+                            {
+                                m_DynObj = null;
+                                OpState = ctOpState.ctsIdle;
+                            }
                         }
                         else
                         { OpState = ctOpState.ctsIdle; }

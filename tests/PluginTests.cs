@@ -180,7 +180,7 @@ namespace LorviRa.Tests
 			}
 			string log = written.ToString();
 			int spawn = log.IndexOf("broken>\tUnable to spawn"), error = log.IndexOf("broken>\tdyn.Error"), stopping = log.IndexOf("broken>\tdyn.Stopping");
-			Assert.True(spawn >= 0 && spawn < error && error < stopping, log);
+			Assert.True(spawn >= 0 && spawn < error && error < stopping && stopping < log.IndexOf("broken>\tdyn.Killing"), log);
 		}
 
 		[Fact]
