@@ -30,22 +30,6 @@ namespace LorviRa
         {
             try
             {
-                // A sleep requested through Sleep() runs once, at the next start of Main, then is
-                // cleared.
-                if (bTO1)
-                {
-                    bTO1 = false;
-
-                    System.Threading.Thread.Sleep(iTO);
-                }
-
-                if (bTO2)
-                {
-                    bTO2 = false;
-
-                    System.Threading.Thread.Sleep(tsTO);
-                }
-
                 modTCOM.IclsLink m = null;
                 int c;
 
@@ -55,6 +39,22 @@ namespace LorviRa
                 // written to the console.
                 while (true)
                 {
+                    // A sleep requested through Sleep() runs once, at the start of the next pass,
+                    // then is cleared.
+                    if (bTO1)
+                    {
+                        bTO1 = false;
+
+                        System.Threading.Thread.Sleep(iTO);
+                    }
+
+                    if (bTO2)
+                    {
+                        bTO2 = false;
+
+                        System.Threading.Thread.Sleep(tsTO);
+                    }
+
                     // Get Link Count
                     c = GetLinkCount();
 
