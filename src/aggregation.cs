@@ -56,9 +56,8 @@ namespace LorviRa
 				if (Value2 == null)
 				{
 					Value1 = (double)Value1;
-					// After the first value, a null still counts toward the divisor. For 2, 4,
-					// null the sum is 6 and the count 3, so the mean is 2.
-					Value3 = (double)Value3 + 1.0d;
+					// A null adds nothing to the sum or the count. For 2, 4, null the sum is 6
+					// and the count 2, so the mean is 3.
 				}
 				else
 				{

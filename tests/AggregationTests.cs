@@ -94,6 +94,22 @@ namespace LorviRa.Tests
 		}
 
 		[Fact]
+		public void MeanLeavesANullValueOutOfTheCount()
+		{
+			aggMean mean = new aggMean();
+			object sum = null, count = 0d, none = null;
+			colWeightedList list = null;
+			bool flag = false;
+			foreach (object value in new object[] { 2d, 4d, null })
+			{
+				object item = value;
+				mean.Combine(ctcDirection.Forward, ref sum, ref item, ref count, ref list, ref flag);
+			}
+			mean.Finish(ctcDirection.Forward, ref sum, ref none, ref count, ref list, ref flag);
+			Assert.Equal(3d, sum);
+		}
+
+		[Fact]
 		public void NothingQueuedGivesNullAndAnEmptyQuerySums()
 		{
 			foreach (string rule in DMachine.Aggregations.Keys)
