@@ -69,8 +69,8 @@ namespace LorviRa
                 }
                 else
                 {
-                    // A missing After gives -1 + 1 = 0, so the item goes to the front, not the
-                    // end.
+                    // A missing After gives -1 + 1 = 0, and the item is appended as for a missing
+                    // Before.
                     Index = GetIndex(After) + 1;
                     if (Index > InnerList.Count)
                     {
@@ -78,7 +78,7 @@ namespace LorviRa
                     }
                     else
                     {
-                        if (Index < 0)
+                        if (Index < 1)
                         {
                             this.AddToEnd(Item, Key);
                         }
@@ -118,8 +118,8 @@ namespace LorviRa
 
         /// <summary>
         /// Tries reference identity, then key text for a string Ident; otherwise Ident is read as a
-        /// position from 1. Returns the index in InnerList. A string key that is not numeric and
-        /// matches nothing makes Convert.ToInt32 throw.
+        /// position from 1. Returns the index in InnerList, or -1 when nothing matches, as for a
+        /// string key that is not numeric.
         /// </summary>
         private int GetIndex(Object Ident)
         {
@@ -135,6 +135,7 @@ namespace LorviRa
                     if(Ident is string && ((KeyValuePair<string,object>)o).Key == (string)Ident){return i;}
                 }
                 //Searches for index.
+                if (Ident is string && !int.TryParse((string)Ident, out i)) {return -1;}
                 i=0;
                 for (i = 0; i < InnerList.Count; i++)
                 {

@@ -141,6 +141,15 @@ namespace LorviRa.Tests
 		}
 
 		[Fact]
+		public void CollectionAppendsBeforeAKeyItDoesNotHold()
+		{
+			clsCollection collection = new clsCollection();
+			collection.Add("a", "first", null, null);
+			collection.Add("b", "second", "missing", null);
+			Assert.Equal("second", collection[2].Key);
+		}
+
+		[Fact]
 		public void KeyedStorageMergesRepeatedValues()
 		{
 			colWeightedList keyed = new colWeightedList();
