@@ -351,8 +351,8 @@ namespace LorviRa
 			}
 		}
 		/// <summary>
-		/// Maps -2 (BEG) to 0 and -1 (END) to the list count. Any other out-of-range value falls
-		/// back to 0.
+		/// Maps -2 (BEG) to 0 and -1 (END) to the list count. Any other out-of-range value, or any
+		/// value on a node without a list, falls back to 0.
 		/// </summary>
 		private void aggregationPos(ref int pos)
 		{
@@ -371,7 +371,7 @@ namespace LorviRa
 				pos = 0;
 				return;
 			}
-			else if (pos < 0 | pos > this.m_List.Count)
+			else if (this.m_List == null || pos < 0 | pos > this.m_List.Count)
 			{
 				pos = 0;
 				return;
@@ -535,7 +535,7 @@ namespace LorviRa
 					result = this[-1];
 					this.m_Count = -1;
 				}
-				else if (this.m_Type == ctcType.List)
+				else if (this.m_Type == ctcType.List & this.m_List.Count > 0)
 				{
 					result = this.m_List[0][-1];
 					this.m_List.Remove(this.m_List[0]);
@@ -612,14 +612,16 @@ namespace LorviRa
 				result = this.m_SingleValue;
 				this.m_SingleValue = value;
 				this.m_WithSingle = true;
+				this.m_Count = 0;
 			}
 			else if (this.m_Type == ctcType.List)
 			{
-				// m_Count is not updated in this branch, so the capacity test reads only the count
-				// set at construction. A negative MaxCount means no limit.
-				if (this.m_Count <= this.m_MaxCount | this.m_MaxCount < 0)
+				// Holds up to MaxCount values, then revolves: each Single child hands its value on
+				// and the oldest is returned. A MaxCount below 1 means no limit.
+				if (this.Count < this.m_MaxCount | this.m_MaxCount < 1)
 				{
-					this.m_List.Add(new clsTimeCalc(value, ctcType.Auto));
+					this.m_List.Add(new clsTimeCalc(value, ctcType.Single));
+					this.m_Count++;
 					result = null;
 				}
 				else

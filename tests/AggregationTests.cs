@@ -138,6 +138,31 @@ namespace LorviRa.Tests
 			Assert.Equal(running, tc.AggregateFromQuery("{RUNNINGAVERAGE:beg:end:complete}"));
 			Assert.Equal(20d, tc.AggregateFromQuery("{SUM:beg:end:complete}"));
 			Assert.Contains("$value{[F]6}", tc.DisplayStructure());
+			// Positions given as numbers reach the leaves too: 1 up to 4 takes 3, 4 and 5.
+			Assert.Equal(12d, tc.AggregateFromQuery("{SUM:1:4:complete}"));
+			Assert.Equal(2d, tc.DeQueue());
+			for (int i = 1; i <= 4; i++)
+				tc.DeQueue();
+			Assert.Null(tc.DeQueue());
+		}
+
+		/// <summary>
+		/// A List node holds MaxCount values and then hands the oldest back; a Single node takes a
+		/// value again after it was dequeued.
+		/// </summary>
+		[Fact]
+		public void ListRevolvesAtMaxCountAndSingleRefills()
+		{
+			clsTimeCalc list = new clsTimeCalc(ctcType.List);
+			list.MaxCount = 3;
+			Assert.Equal(new object[] { null, null, null, 1d, 2d }, new[] { 1d, 2d, 3d, 4d, 5d }.Select(v => list.Queue(v)));
+			Assert.Equal(3, list.List.Count);
+			Assert.Equal(12d, list.AggregateFromQuery("{SUM:beg:end:complete}"));
+			Assert.Equal(3d, list.DeQueue());
+			clsTimeCalc single = new clsTimeCalc(5d, ctcType.Single);
+			Assert.Equal(5d, single.DeQueue());
+			single.Queue(7d);
+			Assert.Equal(7d, single.AggregateFromQuery("{SUM:beg:end:complete}"));
 		}
 
 		[Fact]
