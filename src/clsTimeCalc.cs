@@ -839,8 +839,7 @@ namespace LorviRa
 			idx++;
 			if (!(fields[idx] == "") && !(fields[idx] == "nothing"))
 			{
-				// Parsed as Int64, so a default with a decimal part makes this call throw.
-				defaultValue = System.Convert.ToInt64(fields[idx]);
+				defaultValue = System.Convert.ToDouble(fields[idx], System.Globalization.CultureInfo.InvariantCulture);
 				mOf.m_WithSingle = true;
 			}
 			else

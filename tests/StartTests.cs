@@ -133,6 +133,8 @@ namespace LorviRa.Tests
 			tc.Queue(3d);
 			// An empty query is SUM over everything.
 			Assert.Equal(5d, tc.AggregateFromQuery(""));
+			// A default value may have a decimal part.
+			Assert.Equal(5d, new clsTimeCalc("diminsions={[a]:revolving:2:nothing:sum:sum:sum:sum:sum}{[v]:revolving:2.5:sum:sum:sum:sum:sum}").AggregateFromQuery(""));
 		}
 }
 }
