@@ -402,8 +402,9 @@ namespace LorviRa
 				bDirection = ctcDirection.Backward;
 			}
 			bool done;
-			// m_Count below 0 means the node holds nothing, so the result is null.
-			if (this.m_Count >= 0)
+			// m_Count below 0 means the node holds nothing, and an aggregation that is not
+			// registered gives nothing, so the result is null.
+			if (this.m_Count >= 0 && aAgg != null)
 			{
 				// In Auto nodes, position 0 stands for this node's own single value and position p
 				// stands for m_List[p-1]. The range 0..Count, both ends included, therefore covers
@@ -450,7 +451,8 @@ namespace LorviRa
 				}
 				else if (this.m_Type == ctcType.List)
 				{
-					if (this.m_List.Count > 0)
+					// Forward from END there is nothing left to take.
+					if (iStart < this.m_List.Count | bDirection == ctcDirection.Backward)
 					{
 						position = iStart;
 						if (bDirection == ctcDirection.Backward)
