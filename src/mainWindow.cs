@@ -90,7 +90,9 @@ namespace LorviRa
                 Node.Name = kclsAH.Value.Key;
                 Node.ToolTipText = string.Concat("file: ",kclsAH.Value.Icon," ",kclsAH.Value.Description);
                 Node.ContextMenuStrip = contxtmnu;
-                Loaded_Apps.Nodes[kclsAH.Value.AppGroup].Nodes.Add(Node);
+                // Registered apps, merged into Available above, already have their node.
+                if (!Loaded_Apps.Nodes[kclsAH.Value.AppGroup].Nodes.ContainsKey(kclsAH.Value.Key))
+                    Loaded_Apps.Nodes[kclsAH.Value.AppGroup].Nodes.Add(Node);
             }
 
             Loaded_Apps.ExpandAll();

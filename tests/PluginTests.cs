@@ -192,8 +192,7 @@ namespace LorviRa.Tests
 				window.Show();
 				TreeView tree = StartTests.Field<TreeView>(window, "Loaded_Apps");
 				Assert.Equal(new[] { "Examples", "My Tools" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
-				Assert.Contains("Example Registered App", tree.Nodes["Examples"].Nodes.Cast<TreeNode>().Select(n => n.Text));
-				Assert.Contains("Example App", tree.Nodes["Examples"].Nodes.Cast<TreeNode>().Select(n => n.Text));
+				Assert.Equal(new[] { "Example App", "Example Registered App" }, tree.Nodes["Examples"].Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
 				Assert.Equal("Notes", tree.Nodes["My Tools"].Nodes[0].Text);
 
 				clsApp registered = DMachine.Apps.Loaded.Single(k => k.Key == "exampleregistered").Value;
