@@ -117,12 +117,10 @@ namespace LorviRa
                     cosplit = wS.Split(wS2, 2);
                     // Keywords are matched without regard to case, and when a keyword appears
                     // twice the later line wins, except for PLUGIN, which adds an entry each time.
-                    switch (cosplit[0].ToUpper())
+                    // A keyword with no value after it is ignored, as other lines are.
+                    switch (cosplit.Length > 1 ? cosplit[0].ToUpper() : "")
                     {
                         case "KEY":
-                            // A line holding a keyword with no following space yields a single
-                            // element, and reading cosplit[1] then throws
-                            // IndexOutOfRangeException.
                             workStr = cosplit[1];
                             break;
                         case "NAME":

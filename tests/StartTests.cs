@@ -98,6 +98,7 @@ namespace LorviRa.Tests
 			string dir = Path.Combine(Path.GetTempPath(), "lorvira-apps-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
 			File.WriteAllText(Path.Combine(dir, "bare.app"), "\nSOMETHING else\n");
+			File.WriteAllText(Path.Combine(dir, "lone.app"), "KEY lone\nAPPGROUP\n");
 			File.WriteAllText(Path.Combine(dir, "full.app"), "key tool\nName First\nname Tool Box\nDESCRIPTION My app tool\n" +
 				"PLUGIN one\nplugin two\nMAXINSTANCES 3\nAutoStart 1\n");
 			colApps apps = new colApps();
@@ -114,6 +115,8 @@ namespace LorviRa.Tests
 			Assert.Equal(3, full.MaxInstances);
 			Assert.Equal(1, full.AutoStart);
 			Assert.Null(apps.loadApp("missing"));
+			// A keyword with no value is ignored.
+			Assert.Equal("Generic", apps.Available.Single(k => k.Key == "lone").Value.AppGroup);
 		}
 
 		[Fact]
