@@ -44,7 +44,8 @@ namespace LorviRa
                         modCB.createbgw(this, ref A);
                     }
                     iclsAH.Instances++;
-                    m_AppCategory.Add(iclsAH.AppGroup);
+                    if (!m_AppCategory.Contains(iclsAH.AppGroup))
+                        m_AppCategory.Add(iclsAH.AppGroup);
                 }
             }
 
