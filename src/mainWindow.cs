@@ -65,9 +65,10 @@ namespace LorviRa
                 TreeNode Node = new TreeNode(s);
                 Node.ImageIndex = 3;
                 Node.SelectedImageIndex = 3;
-                // The node is added by key and text, so a group name can later be used to look up
+                // The node is named after its group, so a group name can later be used to look up
                 // its node.
-                Loaded_Apps.Nodes.Add(s, s);
+                Node.Name = s;
+                Loaded_Apps.Nodes.Add(Node);
             }
 
             // ADD REGISTERED APPS
