@@ -94,57 +94,57 @@ namespace LorviRa
             // The whole header file is read at once, and an IO error here is thrown out of
             // populateAvailable.
             string[] lines = File.ReadAllLines(sFilename);
-            string[] cosplit;
+            string[] parts;
             // These defaults stay in effect for any field the file never sets, for example Key and
             // Name "unknown", AppGroup "Generic" and Icon "application.png".
-            string workStr = "unknown";
-            string workStr2 = "unknown";
-            string workStr3 = "Generic";
-            string workStr4 = "application.png";
-            string workStr5 = "";
-            List<string> workPlugs = new List<string>();
-            int workInt = 0;
-            int workInt2 = 0;
+            string key = "unknown";
+            string name = "unknown";
+            string appGroup = "Generic";
+            string icon = "application.png";
+            string description = "";
+            List<string> plugins = new List<string>();
+            int maxInstances = 0;
+            int autoStart = 0;
 
-            char[] wS2 = { ' ' };
+            char[] separator = { ' ' };
 
-            foreach (string wS in lines)
+            foreach (string line in lines)
             {
-               if(wS.Length > 0)
+               if(line.Length > 0)
                {
                     // Each line is split only at its first space, so a value may contain spaces,
                     // as in "DESCRIPTION My app tool" giving "My app tool".
-                    cosplit = wS.Split(wS2, 2);
+                    parts = line.Split(separator, 2);
                     // Keywords are matched without regard to case, and when a keyword appears
                     // twice the later line wins, except for PLUGIN, which adds an entry each time.
                     // A keyword with no value after it is ignored, as other lines are.
-                    switch (cosplit.Length > 1 ? cosplit[0].ToUpper() : "")
+                    switch (parts.Length > 1 ? parts[0].ToUpper() : "")
                     {
                         case "KEY":
-                            workStr = cosplit[1];
+                            key = parts[1];
                             break;
                         case "NAME":
-                            workStr2 = cosplit[1];
+                            name = parts[1];
                             break;
                         case "APPGROUP":
-                            workStr3 = cosplit[1];
+                            appGroup = parts[1];
                             break;
                         case "ICON":
-                            workStr4 = cosplit[1];
+                            icon = parts[1];
                             break;
                         case "DESCRIPTION":
-                            workStr5 = cosplit[1];
+                            description = parts[1];
                             break;
                         case "PLUGIN":
-                            workPlugs.Add(cosplit[1]);
+                            plugins.Add(parts[1]);
                             break;
                         case "MAXINSTANCES":
                             // Convert.ToInt32 throws FormatException on text that is not a number,
                             // which stops the load of every later file.
-                            workInt = Convert.ToInt32(cosplit[1]);
+                            maxInstances = Convert.ToInt32(parts[1]);
                             break;
                         case "AUTOSTART":
-                            workInt2 = Convert.ToInt32(cosplit[1]);
+                            autoStart = Convert.ToInt32(parts[1]);
                             break;
                         default:
                             break;
@@ -154,18 +154,17 @@ namespace LorviRa
 
             // The header Key doubles as the pair's key, and a file with no KEY line is stored
             // under "unknown".
-            KeyValuePair<string, clsAppHeader> _Temp = new KeyValuePair<string, clsAppHeader>(workStr, new clsAppHeader());
-            _Temp.Value.Key = workStr;
-            _Temp.Value.Name = workStr2;
-            _Temp.Value.AppGroup = workStr3;
-            _Temp.Value.Icon = workStr4;
-            _Temp.Value.Description = workStr5;
-            _Temp.Value.Plugins = workPlugs;
-            _Temp.Value.Instances = 0;
-            _Temp.Value.MaxInstances = workInt;
-            _Temp.Value.AutoStart = workInt2;
-            m_Available.Add(_Temp);
-            workPlugs = null;
+            KeyValuePair<string, clsAppHeader> pair = new KeyValuePair<string, clsAppHeader>(key, new clsAppHeader());
+            pair.Value.Key = key;
+            pair.Value.Name = name;
+            pair.Value.AppGroup = appGroup;
+            pair.Value.Icon = icon;
+            pair.Value.Description = description;
+            pair.Value.Plugins = plugins;
+            pair.Value.Instances = 0;
+            pair.Value.MaxInstances = maxInstances;
+            pair.Value.AutoStart = autoStart;
+            m_Available.Add(pair);
         }
 
         /// <summary>
@@ -219,24 +218,24 @@ namespace LorviRa
         /// <param name="headerKey">An Application Header Key to load.</param>
         public clsApp loadApp(string headerKey)
         {
-            foreach(KeyValuePair<string, clsAppHeader> K in m_Available)
+            foreach(KeyValuePair<string, clsAppHeader> pair in m_Available)
             {
                 // Only the first header whose Key matches is loaded, and an unknown key loads
                 // nothing and returns null.
-                if (K.Value.Key == headerKey)
+                if (pair.Value.Key == headerKey)
                 {
-                    KeyValuePair<string, clsApp> _Temp = new KeyValuePair<string, clsApp>(headerKey, new clsApp(K.Value));
+                    KeyValuePair<string, clsApp> loaded = new KeyValuePair<string, clsApp>(headerKey, new clsApp(pair.Value));
                     // The plugin list must be populated before Load is called, so that each named
                     // plugin can be found.
-                    _Temp.Value.Plugins.populateAvailable();
+                    loaded.Value.Plugins.populateAvailable();
 
-                    foreach (string sS in K.Value.Plugins)
+                    foreach (string plugin in pair.Value.Plugins)
                     {
-                        _Temp.Value.Plugins.Load(sS);
+                        loaded.Value.Plugins.Load(plugin);
                     }
 
-                    m_Loaded.Add(_Temp);
-                    return _Temp.Value;
+                    m_Loaded.Add(loaded);
+                    return loaded.Value;
                 }
             }
             return null;
@@ -266,8 +265,8 @@ namespace LorviRa
 
             // Only entries ending in .app are read, and a folder that does not exist makes
             // GetFileSystemEntries throw DirectoryNotFoundException.
-            string[] workdir = Directory.GetFileSystemEntries(FromDirectory, "*.app");
-            foreach (string s in workdir)
+            string[] files = Directory.GetFileSystemEntries(FromDirectory, "*.app");
+            foreach (string s in files)
             {
                 // Found file, adding...
                 addAvailable(s);
