@@ -29,7 +29,7 @@ namespace LorviRa
 
         // Status / Control
         private ctlState m_State = ctlState.Load;
-        internal System.Net.Sockets.Socket m_m_Sock;
+        internal System.Net.Sockets.Socket m_Socket;
         public System.Exception Err;
         private Queue<string> m_MessagesIn;
         private Queue<string> m_MessagesOut;
@@ -432,8 +432,8 @@ namespace LorviRa
 
         public System.Net.Sockets.Socket m_Sock
         {
-            get { return m_m_Sock; }
-            set { m_m_Sock = value; }
+            get { return m_Socket; }
+            set { m_Socket = value; }
         }
 
         public Queue<string> MessagesIn
@@ -720,7 +720,7 @@ namespace LorviRa
 
         /// <summary>
         /// Runs once in the Load state. An accepted socket takes the place of the socket made in
-        /// the constructor. Connect and Listen use ptIPEP.
+        /// the constructor. Connect and Listen use m_StartEndPoint.
         /// </summary>
         private void tsStart()
         {
@@ -729,21 +729,21 @@ namespace LorviRa
                 switch (m_StartAction)
                 {
                     case ctlStartAction.StartAccept:
-                        Console.WriteLine(t.Name + " Accepting: " + ptSock.RemoteEndPoint.ToString());
+                        Console.WriteLine(t.Name + " Accepting: " + m_AcceptedSock.RemoteEndPoint.ToString());
                         m_Sock.Close();
-                        m_Sock = ptSock;
+                        m_Sock = m_AcceptedSock;
                         if (m_Greeting.Length > 0)
                         {
                             MessagesOut.Enqueue(m_Greeting);
                         }
                         break;
                     case ctlStartAction.StartConnect:
-                        Console.WriteLine(t.Name + " Connecting To: " + ptIPEP.ToString());
-                        m_Sock.Connect(ptIPEP);
+                        Console.WriteLine(t.Name + " Connecting To: " + m_StartEndPoint.ToString());
+                        m_Sock.Connect(m_StartEndPoint);
                         break;
                     case ctlStartAction.StartListen:
-                        Console.WriteLine(t.Name + " Listening On: " + ptIPEP.ToString());
-                        m_Sock.Bind(ptIPEP);
+                        Console.WriteLine(t.Name + " Listening On: " + m_StartEndPoint.ToString());
+                        m_Sock.Bind(m_StartEndPoint);
                         m_Sock.Listen(MaxPending);
                         break;
                 }
@@ -822,13 +822,13 @@ namespace LorviRa
             m_Sock = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
             m_StartAction = ctlStartAction.StartAccept;
-            ptSock = sock;
+            m_AcceptedSock = sock;
 
             MyNew(ref parent, role, polarity);
         }
 
-        private IPEndPoint ptIPEP;
-        private Socket ptSock;
+        private IPEndPoint m_StartEndPoint;
+        private Socket m_AcceptedSock;
 
         public clsLink(clsLinker parent, ctlRole role, ctlPolarity polarity, System.Net.IPEndPoint localEP) : this(parent, role, polarity, localEP, "")
         {
@@ -841,7 +841,7 @@ namespace LorviRa
             m_Sock = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
             m_StartAction = ctlStartAction.StartListen;
-            ptIPEP = localEP;
+            m_StartEndPoint = localEP;
 
             MyNew(ref parent, role, polarity);
         }
@@ -853,7 +853,7 @@ namespace LorviRa
 
             m_StartAction = ctlStartAction.StartConnect;
             // Connect goes to the first IPv4 address of hostname, as the socket is IPv4.
-            ptIPEP = new IPEndPoint(Array.Find(Dns.GetHostAddresses(hostname), ip => ip.AddressFamily == AddressFamily.InterNetwork), port);
+            m_StartEndPoint = new IPEndPoint(Array.Find(Dns.GetHostAddresses(hostname), ip => ip.AddressFamily == AddressFamily.InterNetwork), port);
 
             MyNew(ref parent, role, polarity);
         }
@@ -882,7 +882,7 @@ namespace LorviRa
             m_TC = new clsTimeCalc("diminsions={[array]:revolving:5:nothing:sum:sum:sum:sum:sum}{[value]:revolving:nothing:sum:sum:sum:sum:sum} autoqueue");
             t = new System.Threading.Thread(new System.Threading.ThreadStart(ThreadExec));
             t.IsBackground = true;
-            t.Name = "LINK THREAD <UniqueID=" + m_UniqueID.ToString() + ">";
+            t.Name = "LINK THREAD <UniqueID=" + m_UniqueID + ">";
             t.Start();
         }
 
