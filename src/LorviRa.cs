@@ -149,7 +149,7 @@ namespace LorviRa
 		private int m_IntervalLow = 1000;
 		private int m_IntervalHigh = 100;
 		private int m_IntervalQuanta = 100;
-		private int m_bufferblocksize = 128;
+		private int m_BufferBlockSize = 128;
 		private int LinkCount;
 
 		private System.Collections.Generic.List<int> cFreeLinks;
@@ -170,11 +170,11 @@ namespace LorviRa
 		{
 			get
 			{
-				return m_bufferblocksize;
+				return m_BufferBlockSize;
 			}
 			set
 			{
-				m_bufferblocksize = value;
+				m_BufferBlockSize = value;
 			}
 		}
 
@@ -475,7 +475,7 @@ namespace LorviRa
 	/// </summary>
 	public class clsThread : clsLinker, modTCOM.IclsThread, modTCOM.IclsLinker
 	{
-		private IcolThreader m__Parent;
+		private IcolThreader m_Parent;
 		private clsThreadParams m_Params;
 		protected Thread m_Thread;
 		private string m_Name;
@@ -488,11 +488,11 @@ namespace LorviRa
 		{
 			get
 			{
-				return m__Parent;
+				return m_Parent;
 			}
 			set
 			{
-				m__Parent = value;
+				m_Parent = value;
 			}
 		}
 
@@ -609,9 +609,9 @@ namespace LorviRa
 		{
 			// Links are shut down before the abort, so sockets close even if Main is blocked on
 			// one.
-			foreach (clsLink eqLink in Links)
+			foreach (clsLink link in Links)
 			{
-				eqLink.Shutdown();
+				link.Shutdown();
 			}
 			m_Thread.Abort();
 		}
@@ -939,22 +939,22 @@ namespace LorviRa
 			Assembly asm = Assembly.LoadFrom(sFilename);
 			IPluginThread plugin = null;
 
-			string t = "";
+			string className = "";
 
-			foreach (Type eqT in asm.GetTypes())
+			foreach (Type type in asm.GetTypes())
 			{
 				// Takes the first type whose simple name is exactly "Plugin", in any namespace.
 				// Files without one are skipped silently.
-				if (eqT.Name == "Plugin")
+				if (type.Name == "Plugin")
 				{
-					t = eqT.FullName;
+					className = type.FullName;
 					break;
 				}
 			}
 
-			if (t.Length > 0)
+			if (className.Length > 0)
 			{
-				plugin = (IPluginThread)asm.CreateInstance(t);
+				plugin = (IPluginThread)asm.CreateInstance(className);
 
 				string fn_Name = "";
 				string fn_Title = "";
@@ -973,7 +973,7 @@ namespace LorviRa
 				// The header's Name is fn_Title and its Key is fn_Name. The pair is keyed by
 				// fn_Name, so indexAvailable, which matches on Value.Key, finds it by the same
 				// string.
-				clsPluginHeader cHeader = new clsPluginHeader(sFilename, fn_Title, fn_Name, fn_AppGroup, fn_Icon, t, fn_Description, fn_MaxInstances, fn_AutoStart, fn_PluginType, fn_ListenPort);
+				clsPluginHeader cHeader = new clsPluginHeader(sFilename, fn_Title, fn_Name, fn_AppGroup, fn_Icon, className, fn_Description, fn_MaxInstances, fn_AutoStart, fn_PluginType, fn_ListenPort);
 				System.Collections.Generic.KeyValuePair<string, IclsPluginHeader> param = new System.Collections.Generic.KeyValuePair<string, IclsPluginHeader>(fn_Name, cHeader);
 
 				m_Available.Add(param);
@@ -985,8 +985,6 @@ namespace LorviRa
 				}
 			}
 
-			plugin = null;
-			asm = null;
 		}
 
 		private void clearAvailable()
@@ -1048,9 +1046,9 @@ namespace LorviRa
 		public void populateAvailableApps()
 		{
 			m_AvailableApps.Clear();
-			foreach (System.Collections.Generic.KeyValuePair<string, IclsPluginHeader> eqP in m_Available)
+			foreach (System.Collections.Generic.KeyValuePair<string, IclsPluginHeader> pair in m_Available)
 			{
-				IPluginThread plugin = (IPluginThread)Assembly.LoadFrom(eqP.Value.Filename).CreateInstance(eqP.Value.ClassName);
+				IPluginThread plugin = (IPluginThread)Assembly.LoadFrom(pair.Value.Filename).CreateInstance(pair.Value.ClassName);
 				plugin.ReadApps(ref m_AvailableApps);
 			}
 		}
@@ -1089,10 +1087,10 @@ namespace LorviRa
 					}
 				}
 			}
-			catch (Exception ex1)
+			catch (Exception ex)
 			{
 				// Exceptions are logged with the key and reported as false.
-				Console.WriteLine("PLUGIN \"" + sKey + "\" ERROR: " + ex1.Message);
+				Console.WriteLine("PLUGIN \"" + sKey + "\" ERROR: " + ex.Message);
 			}
 			return false;
 		}
@@ -1267,12 +1265,10 @@ namespace LorviRa
 			return "Selects the anti-mode in a unique set, resolving ties taking the low value.";
 		}
 
-		#pragma warning disable 108
 		public override string Key()
 		{
 			return "LOWANTIMODE";
 		}
-		#pragma warning restore 108
 
 		public override object Base(ctcDirection bDirection, ref colWeightedList cCol, ref bool bFlag)
 		{
@@ -1345,12 +1341,10 @@ namespace LorviRa
 				   " or as a last resort taking the high median.";
 		}
 
-		#pragma warning disable 108
 		public override string Key()
 		{
 			return "HIGHWEIGHTEDMEDIAN";
 		}
-		#pragma warning restore 108
 
 		public override object Base(ctcDirection bDirection, ref colWeightedList cCol, ref bool bFlag)
 		{

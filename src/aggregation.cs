@@ -15,12 +15,10 @@ namespace LorviRa
 			return "Averages a mean.";
 		}
 
-		#pragma warning disable 108
 		public override string Key()
 		{
 			return "MEAN";
 		}
-		#pragma warning restore 108
 
 		public override object Base(ctcDirection bDirection, ref colWeightedList cCol, ref bool bFlag)
 		{
@@ -87,12 +85,10 @@ namespace LorviRa
 			return "Calculations to count the number of distinct values.";
 		}
 
-		#pragma warning disable 108
 		public override string Key()
 		{
 			return "DISTINCT";
 		}
-		#pragma warning restore 108
 
 		public override object Base(ctcDirection bDirection, ref colWeightedList cCol, ref bool bFlag)
 		{
