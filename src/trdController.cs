@@ -1,5 +1,3 @@
-using LorviRa;
-
 namespace LorviRa
 {
     public class trdController : clsThread
@@ -8,10 +6,10 @@ namespace LorviRa
 
         public string Key { get { return m_Key; } }
 
-        private bool bTO1 = false;
-        private bool bTO2 = false;
-        private int iTO = 0;
-        private System.TimeSpan tsTO;
+        private bool bSleepMilliseconds = false;
+        private bool bSleepTimeSpan = false;
+        private int iSleepMilliseconds = 0;
+        private System.TimeSpan tsSleepTimeSpan;
 
         public trdController()
             : base("Controller", 3250, "Actrl")
@@ -30,8 +28,8 @@ namespace LorviRa
         {
             try
             {
-                modTCOM.IclsLink m = null;
-                int c;
+                modTCOM.IclsLink link = null;
+                int count;
 
                 // Loop Forever
                 string sMsg = null;
@@ -41,46 +39,46 @@ namespace LorviRa
                 {
                     // A sleep requested through Sleep() runs once, at the start of the next pass,
                     // then is cleared.
-                    if (bTO1)
+                    if (bSleepMilliseconds)
                     {
-                        bTO1 = false;
+                        bSleepMilliseconds = false;
 
-                        System.Threading.Thread.Sleep(iTO);
+                        System.Threading.Thread.Sleep(iSleepMilliseconds);
                     }
 
-                    if (bTO2)
+                    if (bSleepTimeSpan)
                     {
-                        bTO2 = false;
+                        bSleepTimeSpan = false;
 
-                        System.Threading.Thread.Sleep(tsTO);
+                        System.Threading.Thread.Sleep(tsSleepTimeSpan);
                     }
 
                     // Get Link Count
-                    c = GetLinkCount();
+                    count = GetLinkCount();
 
 
                     // Loop Thru Links
-                    if (c > 0)
+                    if (count > 0)
                     {
                         int i = 0;
                         do
                         {
                             // The link count is reread on every pass, so links added meanwhile are
                             // picked up.
-                            GetLink(i, ref m);
+                            GetLink(i, ref link);
 
                             // Process Ones w/ Something
-                            while (m.MessagesIn.Count > 0)
+                            while (link.MessagesIn.Count > 0)
                             {
                                 // Get Messages
-                                sMsg = (string)m.MessagesIn.Dequeue();
+                                sMsg = link.MessagesIn.Dequeue();
 
                                 // Do Stuff w/ Messages
                                 ProcessMessage(i, sMsg);
                             }   // until done messages
 
                             i = i + 1;
-                        } while (i < c);
+                        } while (i < count);
                     }   // a link?
 
                     // Sleep
@@ -153,14 +151,14 @@ namespace LorviRa
         /// </summary>
         public override void Sleep(int millisecondsTimeout)
         {
-            bTO1 = true;
-            iTO = millisecondsTimeout;
+            bSleepMilliseconds = true;
+            iSleepMilliseconds = millisecondsTimeout;
         }
 
         public override void Sleep(System.TimeSpan timeout)
         {
-            bTO2 = true;
-            tsTO = timeout;
+            bSleepTimeSpan = true;
+            tsSleepTimeSpan = timeout;
         }
 
     }
