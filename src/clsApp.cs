@@ -104,7 +104,7 @@ namespace LorviRa
         {
             // The constructor sets def before building Plugins and Threads, because both are given
             // this object.
-            this.def = (clsAppHeader)cAH;
+            this.def = cAH;
             Plugins = new colPlugins(this);
             Threads = new colThreader(this);
         }

@@ -54,13 +54,13 @@ namespace LorviRa
             int r;
             try
             {
-                KeyValuePair<string, IclsThread> nx = new KeyValuePair<string, IclsThread>(sName,new clsThread(this, sName, port));
+                KeyValuePair<string, IclsThread> nPair = new KeyValuePair<string, IclsThread>(sName,new clsThread(this, sName, port));
                 if(m_Threads.Count > 0)
                 {
-                    ((IclsLinker)nx.Value).linkAdd(System.Net.Dns.GetHostName(),m_Threads[0].Value.Port,ctlRole.ctlRemote,ctlPolarity.pltMinus);
+                    ((IclsLinker)nPair.Value).linkAdd(System.Net.Dns.GetHostName(),m_Threads[0].Value.Port,ctlRole.ctlRemote,ctlPolarity.pltMinus);
                 }
-                m_Threads.Add(nx);
-                r = m_Threads.IndexOf(nx);
+                m_Threads.Add(nPair);
+                r = m_Threads.IndexOf(nPair);
             }
             catch (Exception e)
             {
@@ -108,7 +108,7 @@ namespace LorviRa
         {
             get
             {
-                return (IclsThread)m_Threads[index].Value;
+                return m_Threads[index].Value;
             }
         }
 
@@ -119,7 +119,7 @@ namespace LorviRa
         {
             get
             {
-                return (IclsThread)m_Threads[this.GetIndex(sName)].Value;
+                return m_Threads[this.GetIndex(sName)].Value;
             }
         }
 

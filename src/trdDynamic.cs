@@ -10,7 +10,6 @@ namespace LorviRa
     public class trdDynamic : clsThread, modTCOM.IclsDynamicThread
     {
         private IPluginThread m_DynObj;
-        int m_i = 0;
         public IclsPluginHeader Assembly { get { return m_Assembly; } }
         private System.Reflection.Assembly m_Asm = null;
 
@@ -43,9 +42,9 @@ namespace LorviRa
                 m_DynObj = (IPluginThread)m_Asm.CreateInstance(m_Assembly.ClassName);
                 m_DynObj.Initialize(this);
             }
-            catch (Exception eX)
+            catch (Exception ex)
             {
-                Console.WriteLine(m_Assembly.Key + ">\tUnable to spawn: " + eX.Message);
+                Console.WriteLine(m_Assembly.Key + ">\tUnable to spawn: " + ex.Message);
                 m_DynObj = null;
                 OpState = ctOpState.ctsError;
             }
