@@ -59,16 +59,16 @@ namespace LorviRa
             }
             else if (cObjA.Length - 1 > 0)
             {
-                Value1 = (object)0d;
+                Value1 = 0d;
                 // Nulls are skipped in the sum but still count in the divisor, so tied values 2, 4
                 // and null give 6/3 = 2.
-                foreach (object o in cObjA) if (o != null) Value1 = (object)((double)Value1 + (double)o);
-                Value1 = (object)((double)Value1 / cObjA.Length);
+                foreach (object o in cObjA) if (o != null) Value1 = (double)Value1 + (double)o;
+                Value1 = (double)Value1 / cObjA.Length;
             }
             else
             {
                 // With a single least frequent value, that value is returned unchanged.
-                Value1 = (object)cObjA[0];
+                Value1 = cObjA[0];
             }
 
             cCol.Clear();

@@ -66,13 +66,13 @@ namespace LorviRa
             {
                 // Tied values are averaged, for example 1, 2 and 3 each appearing twice gives
                 // (1+2+3)/3 = 2.
-                Value1 = (object)0d;
-                foreach (object o in cObjA) Value1 = (object)((double)Value1 + (double)o);
-                Value1 = (object)((double)Value1 / cObjA.Length);
+                Value1 = 0d;
+                foreach (object o in cObjA) Value1 = (double)Value1 + (double)o;
+                Value1 = (double)Value1 / cObjA.Length;
             }
             else
             {
-                Value1 = (object)(double)cObjA[0];
+                Value1 = (double)cObjA[0];
             }
 
             cCol.Clear();

@@ -66,15 +66,15 @@ namespace LorviRa
                 foreach (double o in cObjA)
                 {
                     if (Value1 == null)
-                        Value1 = (object)o;
+                        Value1 = o;
                     else
-                        if ((double)o > (double)Value1)
-                            Value1 = (object)o;
+                        if (o > (double)Value1)
+                            Value1 = o;
                 }
             }
             else
             {
-                Value1 = (object)(double)cObjA[0];
+                Value1 = (double)cObjA[0];
             }
 
             // The list is cleared and dropped, so the next run needs a new Base call.

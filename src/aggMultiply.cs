@@ -25,8 +25,7 @@ namespace LorviRa
         /// <summary>Returns the base value.</summary>
         public override Object Base(ctcDirection bDirection, ref colWeightedList cCol, ref bool bFlag)
         {
-            Object Value = null;
-            return Value;
+            return null;
         }
 
         /// <summary>If the end user specifies no processing is to occur.</summary>
