@@ -12,10 +12,10 @@ namespace LorviRa {
         public void Add(double value, double weight) {
             // In single storage every add becomes its own unkeyed entry, even for a value already
             // present, and weights are never merged.
-            if (m_SingleStorage) { c.Add(new colWeightedList.clsWeightedValue(value, weight), null, null, null); } else {
+            if (m_SingleStorage) { c.Add(new clsWeightedValue(value, weight), null, null, null); } else {
                 // An existing value gets the new weight added to it. For example, Add(2, 1.5) then
                 // Add(2, 0.5) leaves one entry for 2 with weight 2.
-                if (c.Contains(value.ToString())) { ((colWeightedList.clsWeightedValue)c[value.ToString()].Value).weight = (double)((colWeightedList.clsWeightedValue)c[value.ToString()].Value).weight + weight; } else { c.Add(new colWeightedList.clsWeightedValue(value, weight), value.ToString(), null, null); }
+                if (c.Contains(value.ToString())) { ((clsWeightedValue)c[value.ToString()].Value).weight = (double)((clsWeightedValue)c[value.ToString()].Value).weight + weight; } else { c.Add(new clsWeightedValue(value, weight), value.ToString(), null, null); }
             }
         }
         /// <summary>
@@ -23,16 +23,16 @@ namespace LorviRa {
         /// hold a boxed double.
         /// </summary>
         public void Add(double value, object weight) {
-            if (m_SingleStorage) { c.Add(new colWeightedList.clsWeightedValue(value, weight), null, null, null); } else {
-                if (c.Contains(value.ToString())) { ((colWeightedList.clsWeightedValue)c[value.ToString()].Value).weight = (double)((colWeightedList.clsWeightedValue)c[value.ToString()].Value).weight + (double)weight; } else { c.Add(new colWeightedList.clsWeightedValue(value, weight), value.ToString(), null, null); }
+            if (m_SingleStorage) { c.Add(new clsWeightedValue(value, weight), null, null, null); } else {
+                if (c.Contains(value.ToString())) { ((clsWeightedValue)c[value.ToString()].Value).weight = (double)((clsWeightedValue)c[value.ToString()].Value).weight + (double)weight; } else { c.Add(new clsWeightedValue(value, weight), value.ToString(), null, null); }
             }
         }
         /// <summary>
         /// The value's ToString() is the key, so two objects with the same text share one entry.
         /// </summary>
         public void Add(object value, object weight) {
-            if (m_SingleStorage) { c.Add(new colWeightedList.clsWeightedValue(value, weight), null, null, null); } else {
-                if (c.Contains(value.ToString())) { ((colWeightedList.clsWeightedValue)c[value.ToString()].Value).weight = (double)((colWeightedList.clsWeightedValue)c[value.ToString()].Value).weight + (double)weight; } else { c.Add(new colWeightedList.clsWeightedValue(value, weight), value.ToString(), null, null); }
+            if (m_SingleStorage) { c.Add(new clsWeightedValue(value, weight), null, null, null); } else {
+                if (c.Contains(value.ToString())) { ((clsWeightedValue)c[value.ToString()].Value).weight = (double)((clsWeightedValue)c[value.ToString()].Value).weight + (double)weight; } else { c.Add(new clsWeightedValue(value, weight), value.ToString(), null, null); }
             }
         }
         public void Clear() {
@@ -45,8 +45,8 @@ namespace LorviRa {
             // A value not yet present is stored as if its weight started at 1. Divide(3, 4) on a
             // missing 3 stores 0.25. A weight of 0 gives an infinite weight rather than an
             // exception.
-            if (c.Contains(value.ToString())) { ((colWeightedList.clsWeightedValue)c[value.ToString()].Value).weight = (double)((colWeightedList.clsWeightedValue)c[value.ToString()].Value).weight / weight; } else {
-                c.Add(new colWeightedList.clsWeightedValue(value, 1d / weight), value.ToString(), null, null);
+            if (c.Contains(value.ToString())) { ((clsWeightedValue)c[value.ToString()].Value).weight = (double)((clsWeightedValue)c[value.ToString()].Value).weight / weight; } else {
+                c.Add(new clsWeightedValue(value, 1d / weight), value.ToString(), null, null);
             }
         }
         public void Multiply(double value) {
@@ -55,8 +55,8 @@ namespace LorviRa {
         public void Multiply(double value, double weight) {
             // A value not yet present is stored as if its weight started at 1, so the new weight
             // is simply the multiplier.
-            if (c.Contains(value.ToString())) { ((colWeightedList.clsWeightedValue)c[value.ToString()].Value).weight = (double)((colWeightedList.clsWeightedValue)c[value.ToString()].Value).weight * weight; } else {
-                c.Add(new colWeightedList.clsWeightedValue(value, weight), value.ToString(), null, null);
+            if (c.Contains(value.ToString())) { ((clsWeightedValue)c[value.ToString()].Value).weight = (double)((clsWeightedValue)c[value.ToString()].Value).weight * weight; } else {
+                c.Add(new clsWeightedValue(value, weight), value.ToString(), null, null);
             }
         }
         public void Subtract(double value) {
@@ -65,8 +65,8 @@ namespace LorviRa {
         public void Subtract(double value, double weight) {
             // A value not yet present is stored as if its weight started at 0. Subtract(5, 2) on a
             // missing 5 stores -2.
-            if (c.Contains(value.ToString())) { ((colWeightedList.clsWeightedValue)c[value.ToString()].Value).weight = (double)((colWeightedList.clsWeightedValue)c[value.ToString()].Value).weight - weight; } else {
-                c.Add(new colWeightedList.clsWeightedValue(value, -weight), value.ToString(), null, null);
+            if (c.Contains(value.ToString())) { ((clsWeightedValue)c[value.ToString()].Value).weight = (double)((clsWeightedValue)c[value.ToString()].Value).weight - weight; } else {
+                c.Add(new clsWeightedValue(value, -weight), value.ToString(), null, null);
             }
         }
         public void Remove(double value) {
@@ -83,7 +83,7 @@ namespace LorviRa {
             if (index1 == index2)
                 return;
             //' do a true swap
-            colWeightedList.clsWeightedValue temp1;
+            clsWeightedValue temp1;
             int temp2;
             // Put the higher position in index1. Removing it first leaves the lower position
             // unshifted.
@@ -94,18 +94,17 @@ namespace LorviRa {
                 index2 = temp2;
             }
             //' save the value of index1
-            temp1 = (colWeightedList.clsWeightedValue)c[index1].Value;
+            temp1 = (clsWeightedValue)c[index1].Value;
             //' remove index1
             c.Remove(index1);
             //' add index1 at index2
             c.Add(temp1, m_SingleStorage ? null : temp1.value.ToString(), index2, null);
             //' restore our values
-            temp1 = (colWeightedList.clsWeightedValue)c[index2 + 1].Value;
+            temp1 = (clsWeightedValue)c[index2 + 1].Value;
             //' remove index2
             c.Remove(index2 + 1);
             //' add index2 at index1
             c.Add(temp1, m_SingleStorage ? null : temp1.value.ToString(), index1, null);
-            temp1 = null;
         }
         /// <summary>
         /// Sort Values from highest to lowest
@@ -123,7 +122,7 @@ namespace LorviRa {
                     for (i = c.Count - 1; i >= 1; i--) {
                         // Strict comparison, so equal values are never swapped and the pass ends
                         // once the order is right.
-                        if ((double)((colWeightedList.clsWeightedValue)c[i].Value).value < (double)((colWeightedList.clsWeightedValue)c[i + 1].Value).value) {
+                        if ((double)((clsWeightedValue)c[i].Value).value < (double)((clsWeightedValue)c[i + 1].Value).value) {
                             //' swap 2 values if out of order
                             Swap(i, i + 1);
                             swapped = true;
@@ -144,7 +143,7 @@ namespace LorviRa {
                     swapped = false;
                     //' go from the last element forward
                     for (i = c.Count - 1; i >= 1; i--) {
-                        if ((double)((colWeightedList.clsWeightedValue)c[i].Value).value > (double)((colWeightedList.clsWeightedValue)c[i + 1].Value).value) {
+                        if ((double)((clsWeightedValue)c[i].Value).value > (double)((clsWeightedValue)c[i + 1].Value).value) {
                             //' swap 2 values if out of order
                             Swap(i, i + 1);
                             swapped = true;
@@ -165,7 +164,7 @@ namespace LorviRa {
                     swapped = false;
                     //' go from the last element forward
                     for (i = c.Count - 1; i >= 1; i--) {
-                        if ((double)((colWeightedList.clsWeightedValue)c[i].Value).weight < (double)((colWeightedList.clsWeightedValue)c[i + 1].Value).weight) {
+                        if ((double)((clsWeightedValue)c[i].Value).weight < (double)((clsWeightedValue)c[i + 1].Value).weight) {
                             //' swap 2 values if out of order
                             Swap(i, i + 1);
                             swapped = true;
@@ -186,7 +185,7 @@ namespace LorviRa {
                     swapped = false;
                     //' go from the last element forward
                     for (i = c.Count - 1; i >= 1; i--) {
-                        if ((double)((colWeightedList.clsWeightedValue)c[i].Value).weight > (double)((colWeightedList.clsWeightedValue)c[i + 1].Value).weight) {
+                        if ((double)((clsWeightedValue)c[i].Value).weight > (double)((clsWeightedValue)c[i + 1].Value).weight) {
                             //' swap 2 values if out of order
                             Swap(i, i + 1);
                             swapped = true;
@@ -210,7 +209,7 @@ namespace LorviRa {
                 // bHit makes the first entry the initial maximum. Without it, a list of only
                 // negative values would never beat the starting 0.
                 bool bHit = false;
-                foreach (System.Collections.Generic.KeyValuePair<string, colWeightedList.clsWeightedValue> wValue in Entries()) {
+                foreach (System.Collections.Generic.KeyValuePair<string, clsWeightedValue> wValue in Entries()) {
                     if ((double)wValue.Value.value > HighestValue || !bHit) {
                         HighestValue = (double)wValue.Value.value;
                         bHit = true;
@@ -251,7 +250,7 @@ namespace LorviRa {
                 // bHit makes the first entry the initial minimum. Without it, a list of only
                 // positive values would never fall below the starting 0.
                 bool bHit = false;
-                foreach (System.Collections.Generic.KeyValuePair<string, colWeightedList.clsWeightedValue> wValue in Entries()) {
+                foreach (System.Collections.Generic.KeyValuePair<string, clsWeightedValue> wValue in Entries()) {
                     if ((double)wValue.Value.value < LowestValue || !bHit) {
                         LowestValue = (double)wValue.Value.value;
                         bHit = true;
@@ -294,17 +293,17 @@ namespace LorviRa {
                 if (c.Count / 2d == dHalfCount) {
                     // Two middle entries with equal values are returned once. Otherwise both are
                     // returned, lower first.
-                    if ((double)((colWeightedList.clsWeightedValue)c[dHalfCount].Value).value == (double)((colWeightedList.clsWeightedValue)c[dHalfCount + 1].Value).value) {
+                    if ((double)((clsWeightedValue)c[dHalfCount].Value).value == (double)((clsWeightedValue)c[dHalfCount + 1].Value).value) {
                         ReturnArray = new object[1];
-                        ReturnArray[0] = (double)((colWeightedList.clsWeightedValue)c[dHalfCount].Value).value;
+                        ReturnArray[0] = (double)((clsWeightedValue)c[dHalfCount].Value).value;
                     } else {
                         ReturnArray = new object[2];
-                        ReturnArray[0] = (double)((colWeightedList.clsWeightedValue)c[dHalfCount].Value).value;
-                        ReturnArray[1] = (double)((colWeightedList.clsWeightedValue)c[dHalfCount + 1].Value).value;
+                        ReturnArray[0] = (double)((clsWeightedValue)c[dHalfCount].Value).value;
+                        ReturnArray[1] = (double)((clsWeightedValue)c[dHalfCount + 1].Value).value;
                     }
                 } else {
                     ReturnArray = new object[1];
-                    ReturnArray[0] = (double)((colWeightedList.clsWeightedValue)c[dHalfCount + 1].Value).value;
+                    ReturnArray[0] = (double)((clsWeightedValue)c[dHalfCount + 1].Value).value;
                 }
             }
             return (ReturnArray);
@@ -318,8 +317,8 @@ namespace LorviRa {
             int iReturnArrayItem = -1;
             if (c.Count > 0) {
                 //' we don't need to sort here because we manually fetching the highest
-                colWeightedList.clsWeightedValue oHighestWeight = new colWeightedList.clsWeightedValue(null, null);
-                foreach (System.Collections.Generic.KeyValuePair<string, colWeightedList.clsWeightedValue> wValue in Entries()) {
+                clsWeightedValue oHighestWeight = new clsWeightedValue(null, null);
+                foreach (System.Collections.Generic.KeyValuePair<string, clsWeightedValue> wValue in Entries()) {
                     // Weights are cast to double, so every stored weight must be a boxed double.
                     if (oHighestWeight.weight == null || (double)wValue.Value.weight > (double)oHighestWeight.weight) {
                         oHighestWeight.value = wValue.Value.value;
@@ -334,7 +333,6 @@ namespace LorviRa {
                         vals.Add((double)oHighestWeight.value);
                     }
                 }
-                oHighestWeight = null;
             }
             if (iReturnArrayItem >= 0) {
                 ReturnArray = new object[vals.Count];
@@ -357,8 +355,8 @@ namespace LorviRa {
             int iReturnArrayItem = -1;
             if (c.Count > 0) {
                 //' we don't need to sort here because we manually fetching the lowest
-                colWeightedList.clsWeightedValue oLowestWeight = new colWeightedList.clsWeightedValue(null, null);
-                foreach (System.Collections.Generic.KeyValuePair<string, colWeightedList.clsWeightedValue> wValue in Entries()) {
+                clsWeightedValue oLowestWeight = new clsWeightedValue(null, null);
+                foreach (System.Collections.Generic.KeyValuePair<string, clsWeightedValue> wValue in Entries()) {
                     if (oLowestWeight.weight == null || (double)wValue.Value.weight < (double)oLowestWeight.weight) {
                         oLowestWeight.value = wValue.Value.value;
                         oLowestWeight.weight = wValue.Value.weight;
@@ -372,7 +370,6 @@ namespace LorviRa {
                         vals.Add((double)oLowestWeight.value);
                     }
                 }
-                oLowestWeight = null;
             }
             if (iReturnArrayItem >= 0) {
                 ReturnArray = new object[vals.Count];
@@ -399,17 +396,17 @@ namespace LorviRa {
                 dHalfCount = c.Count / 2;
                 if (c.Count / 2d == dHalfCount) {
                     // Two middle entries with equal weight give only the first entry's value.
-                    if ((double)((colWeightedList.clsWeightedValue)c[dHalfCount].Value).weight == (double)((colWeightedList.clsWeightedValue)c[dHalfCount + 1].Value).weight) {
+                    if ((double)((clsWeightedValue)c[dHalfCount].Value).weight == (double)((clsWeightedValue)c[dHalfCount + 1].Value).weight) {
                         ReturnArray = new object[1];
-                        ReturnArray[0] = (double)((colWeightedList.clsWeightedValue)c[dHalfCount].Value).value;
+                        ReturnArray[0] = (double)((clsWeightedValue)c[dHalfCount].Value).value;
                     } else {
                         ReturnArray = new object[2];
-                        ReturnArray[0] = (double)((colWeightedList.clsWeightedValue)c[dHalfCount].Value).value;
-                        ReturnArray[1] = (double)((colWeightedList.clsWeightedValue)c[dHalfCount + 1].Value).value;
+                        ReturnArray[0] = (double)((clsWeightedValue)c[dHalfCount].Value).value;
+                        ReturnArray[1] = (double)((clsWeightedValue)c[dHalfCount + 1].Value).value;
                     }
                 } else {
                     ReturnArray = new object[1];
-                    ReturnArray[0] = (double)((colWeightedList.clsWeightedValue)c[dHalfCount + 1].Value).value;
+                    ReturnArray[0] = (double)((clsWeightedValue)c[dHalfCount + 1].Value).value;
                 }
             }
             return (ReturnArray);
@@ -445,8 +442,8 @@ namespace LorviRa {
                 do {
                     // The collection is keyed by weight text, so only the first entry met for each
                     // distinct weight is kept. With weights 1, 1, 2, 3 this keeps three entries.
-                    if (!coll.Contains(((colWeightedList.clsWeightedValue)c[i].Value).weight.ToString())) {
-                        coll.Add((colWeightedList.clsWeightedValue)c[i].Value, ((colWeightedList.clsWeightedValue)c[i].Value).weight.ToString(), null, null);
+                    if (!coll.Contains(((clsWeightedValue)c[i].Value).weight.ToString())) {
+                        coll.Add((clsWeightedValue)c[i].Value, ((clsWeightedValue)c[i].Value).weight.ToString(), null, null);
                     }
                     i++;
                 } while (i <= c.Count);
@@ -457,28 +454,27 @@ namespace LorviRa {
                     // distinct entries, so an even count always returns two values.
                     if (coll[dHalfCount].Value == coll[dHalfCount + 1].Value) {
                         ReturnArray = new object[1];
-                        ReturnArray[0] = (double)((colWeightedList.clsWeightedValue)coll[dHalfCount].Value).value;
+                        ReturnArray[0] = (double)((clsWeightedValue)coll[dHalfCount].Value).value;
                     } else {
                         ReturnArray = new object[2];
-                        ReturnArray[0] = (double)((colWeightedList.clsWeightedValue)coll[dHalfCount].Value).value;
-                        ReturnArray[1] = (double)((colWeightedList.clsWeightedValue)coll[dHalfCount + 1].Value).value;
+                        ReturnArray[0] = (double)((clsWeightedValue)coll[dHalfCount].Value).value;
+                        ReturnArray[1] = (double)((clsWeightedValue)coll[dHalfCount + 1].Value).value;
                     }
                 } else {
                     ReturnArray = new object[1];
-                    ReturnArray[0] = (double)((colWeightedList.clsWeightedValue)coll[dHalfCount + 1].Value).value;
+                    ReturnArray[0] = (double)((clsWeightedValue)coll[dHalfCount + 1].Value).value;
                 }
                 // coll is local, so clearing it does not touch the main list.
                 coll.Clear();
-                coll = null;
             }
             return (ReturnArray);
         }
         /// <summary>
         /// The entries with their weighted values typed, as the value and weight scans read them.
         /// </summary>
-        private System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, colWeightedList.clsWeightedValue>> Entries() {
+        private System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, clsWeightedValue>> Entries() {
             foreach (System.Collections.Generic.KeyValuePair<string, object> p in c) {
-                yield return new System.Collections.Generic.KeyValuePair<string, colWeightedList.clsWeightedValue>(p.Key, (colWeightedList.clsWeightedValue)p.Value);
+                yield return new System.Collections.Generic.KeyValuePair<string, clsWeightedValue>(p.Key, (clsWeightedValue)p.Value);
             }
         }
         /// <summary>
@@ -487,7 +483,7 @@ namespace LorviRa {
         public object GetWeight(double value) {
             // Only finds keyed entries. Values added in single storage have no key.
             if (c.Contains(value.ToString())) {
-                return ((colWeightedList.clsWeightedValue)c[value.ToString()].Value).weight;
+                return ((clsWeightedValue)c[value.ToString()].Value).weight;
             } else {
                 return null;
             }
@@ -504,7 +500,7 @@ namespace LorviRa {
                     if (s.Length > 0) {
                         s = s + " + ";
                     }
-                    s = s + ((colWeightedList.clsWeightedValue)c[i].Value).value.ToString() + " = " + ((colWeightedList.clsWeightedValue)c[i].Value).weight.ToString();
+                    s = s + ((clsWeightedValue)c[i].Value).value.ToString() + " = " + ((clsWeightedValue)c[i].Value).weight.ToString();
                     i++;
                 } while (i <= c.Count);
             }
