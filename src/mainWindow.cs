@@ -19,7 +19,7 @@ namespace LorviRa
             Loaded_Apps.SelectedImageIndex = 2;
             Loaded_Apps.ImageIndex = 2;
             Loaded_Apps.Nodes.Clear();
-            List<string> m_AppCategory = new List<string>();
+            List<string> appGroups = new List<string>();
 
             // Registered applications are added and counted only the first time this runs, while
             // Instances is still 0.
@@ -27,12 +27,12 @@ namespace LorviRa
             {
 
                 // LOAD REGISTERED APPS
-                colPlugins m_LoadedPlugs = new colPlugins(null as clsApp);
-                m_LoadedPlugs.populateAvailable();
+                colPlugins registeringPlugins = new colPlugins(null as clsApp);
+                registeringPlugins.populateAvailable();
                 // Plugins are asked for the application headers they register, and these are
                 // merged into the Available list.
-                m_LoadedPlugs.populateAvailableApps();
-                foreach (modTCOM.IclsAppHeader iclsAH in m_LoadedPlugs.AvailableApps)
+                registeringPlugins.populateAvailableApps();
+                foreach (modTCOM.IclsAppHeader iclsAH in registeringPlugins.AvailableApps)
                 {
                     Y_Root.Apps.Available.Add(new KeyValuePair<string, clsAppHeader>(iclsAH.Key, (clsAppHeader)iclsAH));
 
@@ -44,8 +44,8 @@ namespace LorviRa
                         modCB.createbgw(this, ref A);
                     }
                     iclsAH.Instances++;
-                    if (!m_AppCategory.Contains(iclsAH.AppGroup))
-                        m_AppCategory.Add(iclsAH.AppGroup);
+                    if (!appGroups.Contains(iclsAH.AppGroup))
+                        appGroups.Add(iclsAH.AppGroup);
                 }
             }
 
@@ -55,12 +55,12 @@ namespace LorviRa
             foreach (KeyValuePair<string, clsAppHeader> k in Y_Root.Apps.Available)
             {
                 // Each group is added only once, so it becomes a single tree node.
-                if (!m_AppCategory.Contains(k.Value.AppGroup))
-                    m_AppCategory.Add(k.Value.AppGroup);
+                if (!appGroups.Contains(k.Value.AppGroup))
+                    appGroups.Add(k.Value.AppGroup);
             }
 
             // ADD BASE GROUPS
-            foreach (string s in m_AppCategory)
+            foreach (string s in appGroups)
             {
                 TreeNode Node = new TreeNode(s);
                 Node.ImageIndex = 3;
@@ -72,10 +72,10 @@ namespace LorviRa
             }
 
             // ADD REGISTERED APPS
-            colPlugins m_LoadedPlugs2 = new colPlugins(null as clsApp);
-            m_LoadedPlugs2.populateAvailable();
-            m_LoadedPlugs2.populateAvailableApps();
-            foreach (modTCOM.IclsAppHeader iclsAH in m_LoadedPlugs2.AvailableApps)
+            colPlugins listingPlugins = new colPlugins(null as clsApp);
+            listingPlugins.populateAvailable();
+            listingPlugins.populateAvailableApps();
+            foreach (modTCOM.IclsAppHeader iclsAH in listingPlugins.AvailableApps)
             {
                 TreeNode Node = new TreeNode(iclsAH.Name);
                 Node.Name = iclsAH.Key;
