@@ -235,7 +235,7 @@ namespace LorviRa
 		/// </summary>
 		public object AggregateFromQuery(string sQuery)
 		{
-			string rValue = "";
+			string block = "";
 			string[] parts;
 			int partIndex = 0;
 			string query = "";
@@ -244,8 +244,8 @@ namespace LorviRa
 			int startPos = -2;
 			int endPos = -1;
 			int depth = 0;
-			rValue = this.PullFirst(ref sQuery, "{", "}");
-			parts = this.SafeSplit(rValue, ":");
+			block = this.PullFirst(ref sQuery, "{", "}");
+			parts = this.SafeSplit(block, ":");
 			foreach (string part in parts)
 			{
 				switch (partIndex)
@@ -304,7 +304,7 @@ namespace LorviRa
 			// whole tree is aggregated. At depth 0 only the remaining text goes down.
 			if (depth > 0 | depth < 0)
 			{
-				rValue = string.Concat(new object[]
+				block = string.Concat(new object[]
 				{
 					"{",
 					aggName,
@@ -319,7 +319,7 @@ namespace LorviRa
 				// The rebuilt block holds the resolved numbers, not BEG or END. For example, BEG
 				// becomes -2 and END becomes -1, which each child resolves again against its own
 				// list size.
-				query = rValue + sQuery;
+				query = block + sQuery;
 			}
 			else
 			{
@@ -639,17 +639,17 @@ namespace LorviRa
 			}
 			return result;
 		}
-		private clsAggregation AggregationFromString(string sAS)
+		private clsAggregation AggregationFromString(string sKey)
 		{
-			if (DMachine.Aggregations.ContainsKey(sAS.ToUpper()))
+			if (DMachine.Aggregations.ContainsKey(sKey.ToUpper()))
 			{
-				return DMachine.Aggregations[sAS.ToUpper()];
+				return DMachine.Aggregations[sKey.ToUpper()];
 			}
 			return null;
 		}
-		private string AggregationToString(clsAggregation sAS)
+		private string AggregationToString(clsAggregation aggregation)
 		{
-			return sAS.Key();
+			return aggregation.Key();
 		}
 		/// <summary>
 		/// Strings of length 2 or less become empty. Chop removes only the first character and
@@ -692,12 +692,12 @@ namespace LorviRa
 		/// <summary>
 		/// Reads space-separated tokens. DIMINSIONS={...}{...} sets the number of levels below and
 		/// the type, and AUTOQUEUE turns on revolving. With bRemoveDiminsion set, the leftover text
-		/// is written back into sCS.
+		/// is written back into sCreationString.
 		/// </summary>
-		private void ParseCreationString(ref string sCS, bool bRemoveDiminsion)
+		private void ParseCreationString(ref string sCreationString, bool bRemoveDiminsion)
 		{
 			string singleDefinition = null;
-			string[] tokens = this.SafeSplit(sCS, " ");
+			string[] tokens = this.SafeSplit(sCreationString, " ");
 			string rebuilt = "";
 			foreach (string token in tokens)
 			{
@@ -712,7 +712,7 @@ namespace LorviRa
 					{
 						// PullFirst takes the first {...} block off pair[1], which describes this
 						// node. The blocks left over each count as one level below.
-						string tS = this.PullFirst(ref pair[1], "{", "}");
+						string nodeDefinition = this.PullFirst(ref pair[1], "{", "}");
 						string[] dimensions = this.SafeSplit(pair[1], "{", true);
 						this.m_LevelsBelow = dimensions.Length;
 						if (this.m_LevelsBelow == 1)
@@ -734,7 +734,7 @@ namespace LorviRa
 						if (pair.Length > 1 && pair[1].Length > 0)
 						{
 							rebuilt = rebuilt + "DIMINSIONS=" + pair[1];
-							this.ParseMs(tS, this);
+							this.ParseDefinition(nodeDefinition, this);
 						}
 					}
 				}
@@ -751,8 +751,8 @@ namespace LorviRa
 					}
 				}
 			}
-			// Children are built only when MaxCount was set, by ParseMs from the first block. A
-			// single remaining level creates Single leaves. Deeper levels build each child
+			// Children are built only when MaxCount was set, by ParseDefinition from the first
+			// block. A single remaining level creates Single leaves. Deeper levels build each child
 			// recursively from the rebuilt string, one level further down.
 			int n = 1;
 			if (this.m_MaxCount > 0)
@@ -763,7 +763,7 @@ namespace LorviRa
 					do
 					{
 						clsTimeCalc child = new clsTimeCalc(this.m_SubDefault, ctcType.Single);
-						this.ParseMs(singleDefinition, child);
+						this.ParseDefinition(singleDefinition, child);
 						// Each leaf starts with m_Count 0, meaning one value is present (its
 						// default), so it takes part in aggregation straight away.
 						child.m_Count = 0;
@@ -787,7 +787,7 @@ namespace LorviRa
 			}
 			if (bRemoveDiminsion)
 			{
-				sCS = rebuilt;
+				sCreationString = rebuilt;
 			}
 		}
 		/// <summary>
@@ -795,16 +795,16 @@ namespace LorviRa
 		/// comma-separated type options, then MaxCount only when there are more than 8 fields, then
 		/// the default value, then the aggregation key.
 		/// </summary>
-		private void ParseMs(string tS, clsTimeCalc mOf)
+		private void ParseDefinition(string definition, clsTimeCalc node)
 		{
 			object defaultValue;
 			int idx = 0;
-			string[] fields = this.SafeSplit(tS, ":");
+			string[] fields = this.SafeSplit(definition, ":");
 			this.ChopChomp(ref fields[idx]);
-			mOf.m_Key = fields[idx];
+			node.m_Key = fields[idx];
 			idx++;
 			string[] options = this.SafeSplit(fields[idx], ",");
-			mOf.m_Type = ctcType.Auto;
+			node.m_Type = ctcType.Auto;
 			foreach (string option in options)
 			{
 				switch (option.ToUpper())
@@ -812,47 +812,47 @@ namespace LorviRa
 				// With levels below, REVOLVING makes this node a List; without them it becomes a
 				// Single.
 				case "REVOLVING":
-					mOf.m_AutoQue = true;
-					if (mOf.m_LevelsBelow > 0)
+					node.m_AutoQue = true;
+					if (node.m_LevelsBelow > 0)
 					{
-						mOf.m_Type = ctcType.List;
+						node.m_Type = ctcType.List;
 					}
 					else
 					{
-						mOf.m_Type = ctcType.Single;
+						node.m_Type = ctcType.Single;
 					}
 					break;
 				case "AUTO":
-					mOf.m_Type = ctcType.Auto;
+					node.m_Type = ctcType.Auto;
 					break;
 				case "LIST":
-					mOf.m_Type = ctcType.List;
+					node.m_Type = ctcType.List;
 					break;
 				case "SINGLE":
-					mOf.m_Type = ctcType.Single;
+					node.m_Type = ctcType.Single;
 					break;
 				}
 			}
 			if (fields.Length > 8)
 			{
 				idx += 1;
-				mOf.m_MaxCount = System.Convert.ToInt32(fields[idx]);
+				node.m_MaxCount = System.Convert.ToInt32(fields[idx]);
 			}
 			idx++;
 			if (!(fields[idx] == "") && !(fields[idx] == "nothing"))
 			{
 				defaultValue = System.Convert.ToDouble(fields[idx], System.Globalization.CultureInfo.InvariantCulture);
-				mOf.m_WithSingle = true;
+				node.m_WithSingle = true;
 			}
 			else
 			{
 				defaultValue = null;
-				mOf.m_WithSingle = false;
+				node.m_WithSingle = false;
 			}
-			mOf.m_SubDefault = System.Convert.ToDouble(defaultValue);
-			mOf.m_SingleValue = System.Convert.ToDouble(defaultValue);
+			node.m_SubDefault = System.Convert.ToDouble(defaultValue);
+			node.m_SingleValue = System.Convert.ToDouble(defaultValue);
 			idx++;
-			mOf.m_Aggregation = this.AggregationFromString(fields[idx]);
+			node.m_Aggregation = this.AggregationFromString(fields[idx]);
 		}
 		public string DisplayStructure()
 		{
