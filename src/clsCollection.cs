@@ -30,7 +30,7 @@ namespace LorviRa
             else
             {
                 object wItem = new KeyValuePair<string, object>(Key, Item);
-                object dItem = new object();
+                object dItem;
                 for (int i = Index; i < InnerList.Count; i++)
                 {
                     dItem = InnerList[i];
@@ -136,10 +136,8 @@ namespace LorviRa
                 }
                 //Searches for index.
                 if (Ident is string && !int.TryParse((string)Ident, out i)) {return -1;}
-                i=0;
                 for (i = 0; i < InnerList.Count; i++)
                 {
-                    o = InnerList[i];
                     if(i == Convert.ToInt32(Ident) - 1){return i;}
                 }
             }
